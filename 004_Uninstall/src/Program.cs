@@ -119,13 +119,13 @@ namespace Uninstall
             // The program folder is removed only when the tool's executable is found under the
             // relative path, so it is resolved against the current working directory; run from
             // elsewhere, the folder stays.
-            if (File.Exists("VirusCleaner\\last MCleaner.exe"))
+            if (File.Exists(Path.Combine("VirusCleaner", "last MCleaner.exe")))
             {
                 try { if (Directory.Exists("VirusCleaner")) { Directory.Delete("VirusCleaner", true); } }
                 catch { }
             }
 
-            string FoldPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Codemonster\";
+            string FoldPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Brivevex\";
 
             try { if (Directory.Exists(FoldPath + "MsnCleaner")) { Directory.Delete(FoldPath + "MsnCleaner", true); } }
             catch { }

@@ -1,0 +1,59 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Microsoft.Win32;
+
+namespace Tests
+{
+    /// <summary>Paths of the built programs and a fresh folder for each test.</summary>
+    static class Run
+    {
+        public static readonly string Build = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
+
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mct-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Writes a value under the product's settings key and saves it for other processes.</summary>
+        public static void SetValue(string name, string value)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Brivevex\MSNCleaner\Appsettings"))
+            {
+                key.SetValue(name, value);
+            }
+        }
+
+        /// <summary>
+        /// Whether the Software\Brivevex key exists, read from the Mono registry's files, since
+        /// this process caches keys that another process has deleted.
+        /// </summary>
+        public static bool BrivevexKeyExists()
+        {
+            string home = Environment.GetEnvironmentVariable("HOME");
+            return Directory.Exists(Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "brivevex"));
+        }
+
+        /// <summary>Runs a console program of the build in a folder, feeding it the given input.</summary>
+        public static string Console(string exe, string folder, string input)
+        {
+            var info = new ProcessStartInfo(exe)
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            using (Process p = Process.Start(info))
+            {
+                p.StandardInput.Write(input);
+                p.StandardInput.Close();
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit(60000);
+                return output;
+            }
+        }
+    }
+}
