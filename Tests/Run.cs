@@ -36,6 +36,12 @@ namespace Tests
             return Directory.Exists(Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "brivevex"));
         }
 
+        /// <summary>A private field of a window, as its own code sees it.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
         /// <summary>Runs a console program of the build in a folder, feeding it the given input.</summary>
         public static string Console(string exe, string folder, string input)
         {

@@ -9,4 +9,5 @@ mkdir -p "$T/home" "$T/reg" "$T/windows/system"
 exec unshare --pid --fork --mount-proc env HOME="$T/home" MONO_REGISTRY_PATH="$T/reg" \
   WINDIR="$T/windows" windir="$T/windows" MONO_IOMAP=all MONO_PATH="$PWD/build/stubs" \
   RUNNER="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" \
-  bash -c 'Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp & sleep 1; DISPLAY=:97 timeout 1200 mono "$RUNNER" build/Tests/Tests.dll "$@"' run "$@"
+  bash -c 'Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3>"$HOME/display" & sleep 2
+    DISPLAY=:$(cat "$HOME/display") timeout 1200 mono "$RUNNER" build/Tests/Tests.dll "$@"' run "$@"

@@ -1,0 +1,32 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class SysteminfoTests
+    {
+        [Fact]
+        public void OpensWithEverySectionReadFromTheMachine()
+        {
+            using (var form = new Systeminfo.Systeminfo())
+            {
+                form.Show();
+                Application.DoEvents();
+                TreeView tree = Run.Field<TreeView>(form, "treeSysInfo");
+                var sections = tree.Nodes.Cast<TreeNode>().ToDictionary(n => n.Text, n => n.Nodes.Cast<TreeNode>().Select(c => c.Text).ToList());
+
+                Assert.True(form.Loaded);
+                Assert.StartsWith("©2007-", tree.Nodes[0].Text);
+                Assert.StartsWith("Date now : ", tree.Nodes[1].Text);
+                Assert.Contains("Computer Name : " + System.Environment.MachineName, sections["Operating System"]);
+                Assert.Contains(sections["Computer System"], l => l.StartsWith("Total Physical Memory : ") && l.EndsWith(" KB"));
+                Assert.Contains(sections["System Processor"], l => l.StartsWith("CPU Speed : ") && l.EndsWith("Hz"));
+                Assert.Equal(2, sections["System Bios"].Count);
+                Assert.Single(sections["System Time Zone"]);
+                Assert.True(sections.ContainsKey("Network Connection"));
+                Assert.True(sections.ContainsKey("Video Controller"));
+            }
+        }
+    }
+}
