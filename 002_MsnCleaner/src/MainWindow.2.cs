@@ -10,16 +10,12 @@ using System.Drawing;
 using Application_Settings;
 using Microsoft.Win32;
 using Cleaner.Date.Base;
-using Cleaner.DrawAside;
 using System.Xml.XPath;
 using System.Net.Sockets;
 using System.Reflection;
 using Lucene.Net.Analysis.Standard;
-using Lucene.Net.Documents;
 using Lucene.Net.Search;
 using Lucene.Net.Index;
-using Lucene.Net.Store;
-using Message_Man;
 
 namespace Msn_Cleaner {
     public partial class mainwindow : Form {
@@ -28,7 +24,7 @@ namespace Msn_Cleaner {
         private FetchMan OneFetch = new FetchMan();
         string strexeRoot = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
         string RemoteRegistry = @"Software\Brivevex\MSNCleaner\Appsettings";
-        string XML_APP_SETTINGS = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Codemonster\MsnCleaner" + @"\" + "Settings.xml";
+        string XML_APP_SETTINGS = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Brivevex\MsnCleaner" + @"\" + "Settings.xml";
         ArrayList arrServices = new ArrayList();
         float FullAngle = 360f;
         private string serverconnection = "http://appsettings.example/public/applicationsettings.xml";
@@ -141,7 +137,7 @@ namespace Msn_Cleaner {
             }
             string Managerfile = (string)rk.GetValue("installationRoot") + "\\VirusCleaner";
 
-            if (Managerfile != strexeRoot) {
+            if (Path.GetFullPath(Managerfile.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot)) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }

@@ -14,14 +14,10 @@ using ExpTreeLib;
 using Lucene.Net.Analysis;
 using Lucene.Net.Analysis.Standard;
 using Lucene.Net.Index;
-using Lucene.Net.Documents;
-using Lucene.Net.QueryParsers;
 using Lucene.Net.Search;
 using System.Security.Principal;
 using System.Collections.Generic;
 using lastMCleaner;
-using fileupdate;
-using searchengine;
 
 namespace Msn_Cleaner
 {
