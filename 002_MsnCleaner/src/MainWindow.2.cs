@@ -20,7 +20,7 @@ using Lucene.Net.Index;
 namespace Msn_Cleaner {
     public partial class mainwindow : Form {
         private Cleaner.Date.Base.update datebase_dLL_file = new Cleaner.Date.Base.update();
-        RegistryKey rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+        RegistryKey rkApp = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
         private FetchMan OneFetch = new FetchMan();
         string strexeRoot = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
         string RemoteRegistry = @"Software\Brivevex\MSNCleaner\Appsettings";
@@ -464,6 +464,7 @@ namespace Msn_Cleaner {
 #region menu store
 
         private void DeleteCache() {
+            if (System.Environment.GetFolderPath(System.Environment.SpecialFolder.InternetCache).Length == 0) return; // a host without an Internet cache has nothing to empty
             DirectoryInfo directory = new DirectoryInfo(System.Environment.GetFolderPath(System.Environment.SpecialFolder.InternetCache));
             this.CleanUp(directory);
         }
@@ -674,8 +675,8 @@ namespace Msn_Cleaner {
                 }
             }
             foreach (String ii in fileLocs0) {
-                string[] files = System.IO.Directory.GetFiles(@windowsdir, ii, System.IO.SearchOption.TopDirectoryOnly);
                 try {
+                    string[] files = System.IO.Directory.GetFiles(@windowsdir, ii, System.IO.SearchOption.TopDirectoryOnly);
                     if (System.IO.File.Exists(files[0]) == true) {
                         try {
                             viruslist.Items.Add(ii);
@@ -690,8 +691,8 @@ namespace Msn_Cleaner {
 
             string[] fileLocs1 ={ "estmmsmejuad.exe", "fukvdoxrwgwl.exe", "hnetvdsh.exe", "hnetvdsh.dll", "printers.exe", "ServiceLayer.exe", "msexplore.exe", "pet006.zip", "cdrss.exe", "imag091307.zip", "two.exe", "one.exe", "loadadv455.exe", "drv.exe", "goll.exe", "rswsvc.exe", "BReWErS.dll", "images.zip", "webdesign.zip", "msnmsgs.exe", "", "", "" };
             foreach (String fileLoc1 in fileLocs1) {
-                string[] files1 = System.IO.Directory.GetFiles(@System32dir, fileLoc1, System.IO.SearchOption.TopDirectoryOnly);
                 try {
+                    string[] files1 = System.IO.Directory.GetFiles(@System32dir, fileLoc1, System.IO.SearchOption.TopDirectoryOnly);
                     if (System.IO.File.Exists(files1[0]) == true) {
                         try {
                             viruslist.Items.Add(fileLoc1);
@@ -706,8 +707,8 @@ namespace Msn_Cleaner {
 
             string[] fileLocs2 = new string[] { "1111.exe", "vqrqrppflac.exe", "real.txt", "image.jpg", "Servidevice.exe", "firewallav.dll", "nvsvc64.exe", "printers.exe", "notiffy.dll", "syshosts.dll", "poolsc.exe", "live.messenger.com", "newfacebook.com.zip", "mcrsvc.exe", "msmgslive.exe", "mdesvc.exe", "nvbsvc.exe", "rpmsvc.exe", "mdn.exe", "winlogon.exe", "hotkeysvc.exe", "syshosts.dll", "dllsrc.exe", "rdshost.dll", "rdihost.dll", "rdfhost.dll", "exclusion_Yahoo.ini", "exclusion_MSN.ini", "exclusion_AOL.ini", "newsystem25.dll", "prodigys323.dll", "myphotos2007.zip", "YMWorm.exe", "worm2007.exe", "", "", "" };
             foreach (String fileLoc2 in fileLocs2) {
-                string[] files2 = System.IO.Directory.GetFiles(@windowsdir + @"\system", fileLoc2, System.IO.SearchOption.TopDirectoryOnly);
                 try {
+                    string[] files2 = System.IO.Directory.GetFiles(@windowsdir + @"\system", fileLoc2, System.IO.SearchOption.TopDirectoryOnly);
                     if (System.IO.File.Exists(files2[0]) == true) {
                         try {
                             viruslist.Items.Add(fileLoc2);
