@@ -3,12 +3,15 @@ using System.Diagnostics;
 using System.IO;
 using Microsoft.Win32;
 
+// The windows share one message loop, the registry and AppData: tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Paths of the built programs and a fresh folder for each test.</summary>
     static class Run
     {
-        public static readonly string Build = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ".."));
+        public static readonly string Build = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(Run).Assembly.Location), ".."));
 
         public static string NewFolder()
         {
@@ -40,6 +43,14 @@ namespace Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        /// <summary>Starts a sleeping process under the given name (a copy of sleep).</summary>
+        public static Process Sleeper(string name)
+        {
+            string exe = Path.Combine(NewFolder(), name);
+            Process.Start("cp", "/bin/sleep \"" + exe + "\"").WaitForExit();
+            return Process.Start(exe, "120");
         }
 
         /// <summary>Runs a console program of the build in a folder, feeding it the given input.</summary>

@@ -526,10 +526,10 @@ namespace Msn_Cleaner
 			this.InfoLabel(this.label9, "label9", "Memory");
 			this.InfoLabel(this.labdatabaseinfo, "labdatabaseinfo", "Database");
 			this.InfoLabel(this.ProgressPad0, "ProgressPad0", "");
-			this.InfoLabel(this.ProgressPad1, "ProgressPad1", "0 KB/s");
-			this.InfoLabel(this.ProgressPad2, "ProgressPad2", "0 %");
-			this.InfoLabel(this.ProgressPad3, "ProgressPad3", "0 %");
-			this.InfoLabel(this.ProgressPad4, "ProgressPad4", "0 %");
+			this.InfoLabel(this.ProgressPad1, "ProgressPad1", "");
+			this.InfoLabel(this.ProgressPad2, "ProgressPad2", "");
+			this.InfoLabel(this.ProgressPad3, "ProgressPad3", "");
+			this.InfoLabel(this.ProgressPad4, "ProgressPad4", "");
 			this.InfoLabel(this.labdatabase, "labdatabase", "");
 			this.toolTip.SetToolTip(this.ProgressPad4, "Page file");
 			this.toolTip.SetToolTip(this.ProgressPad1, "Network");
