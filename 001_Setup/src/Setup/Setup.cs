@@ -152,7 +152,6 @@ namespace Setup
 
 
 
-            RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
             // counter is the wizard step. Next adds one and Back subtracts one before this runs. 1
             // is terms, 2 is folder, 3 installs, 4 shows the finished page, and 10 opens help,
             // launches and exits. Remove sets 6, so Next reaches 7. Update and Reinstall set 2, so
@@ -185,6 +184,7 @@ namespace Setup
 
                     break;
                 case 3:
+                    RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
                     // stop msncleaner
                     string nameOfProcessToKill = "last MCleaner";
                     foreach (Process p in Process.GetProcessesByName(nameOfProcessToKill))
