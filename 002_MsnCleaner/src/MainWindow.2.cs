@@ -137,7 +137,7 @@ namespace Msn_Cleaner {
             }
             string Managerfile = (string)rk.GetValue("installationRoot") + "\\VirusCleaner";
 
-            if (Path.GetFullPath(Managerfile.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot)) {
+            if (Path.GetFullPath(Managerfile.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot.Replace('\\', Path.DirectorySeparatorChar))) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
@@ -406,7 +406,7 @@ namespace Msn_Cleaner {
         private void versionlab_Click(Object sender, EventArgs e) {
             string strexe = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
             try {
-                Process.Start(strexe + "\\Update.exe");
+                Process.Start(Path.Combine(strexe, "Update.exe"));
             } catch {
             }
         }

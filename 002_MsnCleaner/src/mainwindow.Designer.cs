@@ -552,13 +552,14 @@ namespace Msn_Cleaner
 			this.procname.Width = 150;
 			this.PID.Text = "PID";
 			this.procstarttime.Text = "Start time";
-			this.memusage.Text = "Memory";
+			this.memusage.Text = "CPU time";
 			this.memusage.Width = 80;
-			this.peakmemusage.Text = "Peak memory";
+			this.peakmemusage.Text = "Memory";
 			this.peakmemusage.Width = 90;
-			this.noofhandles.Text = "Handles";
-			this.nonofthreads.Text = "Threads";
+			this.noofhandles.Text = "Peak memory";
+			this.nonofthreads.Text = "Handles";
 			this.lvprocesslist.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.procname, this.PID, this.procstarttime, this.memusage, this.peakmemusage, this.noofhandles, this.nonofthreads });
+			this.lvprocesslist.BackColor = System.Drawing.Color.FromArgb(90, 130, 190);
 			this.lvprocesslist.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.lvprocesslist.FullRowSelect = true;
 			this.lvprocesslist.MultiSelect = false;

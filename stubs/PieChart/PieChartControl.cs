@@ -65,38 +65,46 @@ namespace System.Drawing.PieChart
             float size = fitChart ? Math.Min(width, height / (1 + sliceRelativeHeight)) : width;
             RectangleF top = new RectangleF(leftMargin + (width - size) / 2, topMargin, size, size * (1 - sliceRelativeHeight));
             float depth = size * sliceRelativeHeight;
-            float angle = initialAngle;
-            for (int i = 0; i < values.Length; i++)
+            // The sides of every slice first, then the tops, so no side covers a top.
+            for (int pass = 0; pass < 2; pass++)
             {
-                float sweep = (float)(values[i] / total * 360);
-                Color color = colors.Length > 0 ? colors[i % colors.Length] : SystemColors.Highlight;
-                float shift = i < displacements.Length ? displacements[i] * size / 2 : 0;
-                double middle = (angle + sweep / 2) * Math.PI / 180;
-                RectangleF slice = top;
-                slice.Offset((float)(Math.Cos(middle) * shift), (float)(Math.Sin(middle) * shift));
-                using (SolidBrush side = new SolidBrush(ControlPaint.Dark(color)))
+                float angle = initialAngle;
+                for (int i = 0; i < values.Length; i++)
                 {
-                    for (float d = depth; d > 0; d -= 1)
+                    float sweep = (float)(values[i] / total * 360);
+                    Color color = colors.Length > 0 ? colors[i % colors.Length] : SystemColors.Highlight;
+                    float shift = i < displacements.Length ? displacements[i] * size / 2 : 0;
+                    double middle = (angle + sweep / 2) * Math.PI / 180;
+                    RectangleF slice = top;
+                    slice.Offset((float)(Math.Cos(middle) * shift), (float)(Math.Sin(middle) * shift));
+                    if (pass == 0)
                     {
-                        RectangleF layer = slice;
-                        layer.Offset(0, d);
-                        e.Graphics.FillPie(side, layer.X, layer.Y, layer.Width, layer.Height, angle, sweep);
+                        using (SolidBrush side = new SolidBrush(ControlPaint.Dark(color)))
+                        {
+                            for (float d = depth; d > 0; d -= 1)
+                            {
+                                e.Graphics.FillPie(side, slice.X, slice.Y + d, slice.Width, slice.Height, angle, sweep);
+                            }
+                        }
                     }
+                    else
+                    {
+                        using (SolidBrush fill = new SolidBrush(color))
+                        using (Pen edge = new Pen(edgeColorType == EdgeColorType.FillColor ? ControlPaint.Dark(color) : Color.Black, edgeLineWidth))
+                        {
+                            e.Graphics.FillPie(fill, slice.X, slice.Y, slice.Width, slice.Height, angle, sweep);
+                            e.Graphics.DrawPie(edge, slice.X, slice.Y, slice.Width, slice.Height, angle, sweep);
+                        }
+                        if (i < texts.Length)
+                        {
+                            PointF centre = new PointF(slice.X + slice.Width / 2 + (float)Math.Cos(middle) * slice.Width / 3,
+                                                       slice.Y + slice.Height / 2 + (float)Math.Sin(middle) * slice.Height / 3);
+                            SizeF measured = e.Graphics.MeasureString(texts[i], Font);
+                            e.Graphics.DrawString(texts[i], Font, Brushes.Black, centre.X - measured.Width / 2, centre.Y - measured.Height / 2);
+                        }
+                    }
+                    angle += sweep;
                 }
-                using (SolidBrush fill = new SolidBrush(color))
-                using (Pen edge = new Pen(edgeColorType == EdgeColorType.FillColor ? ControlPaint.Dark(color) : Color.Black, edgeLineWidth))
-                {
-                    e.Graphics.FillPie(fill, slice.X, slice.Y, slice.Width, slice.Height, angle, sweep);
-                    e.Graphics.DrawPie(edge, slice.X, slice.Y, slice.Width, slice.Height, angle, sweep);
-                }
-                if (i < texts.Length)
-                {
-                    PointF centre = new PointF(slice.X + slice.Width / 2 + (float)Math.Cos(middle) * slice.Width / 3,
-                                               slice.Y + slice.Height / 2 + (float)Math.Sin(middle) * slice.Height / 3);
-                    SizeF measured = e.Graphics.MeasureString(texts[i], Font);
-                    e.Graphics.DrawString(texts[i], Font, Brushes.Black, centre.X - measured.Width / 2, centre.Y - measured.Height / 2);
-                }
-                angle += sweep;
             }
         }
     }

@@ -279,7 +279,7 @@ namespace Setup
                     {
                         try
                         {
-                            System.Diagnostics.Process.Start(textBox1.Text + "\\VirusCleaner\\last MCleaner.exe");
+                            System.Diagnostics.Process.Start(Path.Combine(textBox1.Text, "VirusCleaner", "last MCleaner.exe"));
 
                         }
                         catch
