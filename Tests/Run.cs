@@ -53,6 +53,16 @@ namespace Tests
             return Process.Start(exe, "120");
         }
 
+        /// <summary>
+        /// This process keeps the settings key it opened; after another process deleted the key,
+        /// its folder is put back so that this process can save the key again.
+        /// </summary>
+        public static void RestoreSettingsKeyFolder()
+        {
+            string home = Environment.GetEnvironmentVariable("HOME");
+            Directory.CreateDirectory(Path.Combine(home, ".mono", "registry", "CurrentUser", "software", "brivevex", "msncleaner", "appsettings"));
+        }
+
         /// <summary>Runs a console program of the build in a folder, feeding it the given input.</summary>
         public static string Console(string exe, string folder, string input)
         {

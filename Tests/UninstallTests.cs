@@ -46,6 +46,7 @@ namespace Tests
             Assert.False(Directory.Exists(Settings));
             Assert.False(File.Exists(Desktop));
             Assert.False(File.Exists(Quick));
+            Run.RestoreSettingsKeyFolder();
         }
     }
 }
