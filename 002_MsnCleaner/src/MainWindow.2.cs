@@ -134,12 +134,14 @@ namespace Msn_Cleaner {
             if ((string)rk.GetValue("installationRoot") == null) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
+                return;
             }
             string Managerfile = (string)rk.GetValue("installationRoot") + "\\VirusCleaner";
 
             if (Path.GetFullPath(Managerfile.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot.Replace('\\', Path.DirectorySeparatorChar))) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
+                return;
             }
 
             if ((string)rk.GetValue("iconwindow") == null) {
