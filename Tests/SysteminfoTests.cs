@@ -28,5 +28,21 @@ namespace Tests
                 Assert.True(sections.ContainsKey("Video Controller"));
             }
         }
+
+        [Fact]
+        public void F5ReadsEverythingAgain()
+        {
+            using (var form = new Systeminfo.Systeminfo())
+            {
+                form.Show();
+                Application.DoEvents();
+                TreeView tree = Run.Field<TreeView>(form, "treeSysInfo");
+                TreeNode before = tree.Nodes[2];
+                Window.Call(form, "treeSysInfo_KeyUp", tree, new KeyEventArgs(Keys.F5));
+
+                Assert.NotSame(before, tree.Nodes[2]);
+                Assert.Equal(before.Text, tree.Nodes[2].Text);
+            }
+        }
     }
 }
