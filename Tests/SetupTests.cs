@@ -26,7 +26,7 @@ namespace Tests
             @"Systeminfo\Systeminfo.exe", @"MsnCleaner\Interop.IWshRuntimeLibrary.dll", @"MsnCleaner\searchengine.dll", @"MsnCleaner\lastMCleaner.dll",
         };
 
-        static void Links_Present()
+        static void CreateLinks()
         {
             foreach (string link in Links)
             {
@@ -71,7 +71,7 @@ namespace Tests
         public void FreshInstallWritesEveryPartIntoTheChosenFolder()
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Brivevex", false);
-            Links_Present();
+            CreateLinks();
             using (var setup = new Setup.Setup())
             {
                 Button next = Window.Get<Button>(setup, "ButNext");
@@ -120,7 +120,7 @@ namespace Tests
             string settingsFile = Path.Combine(AppData, "Brivevex", "MsnCleaner", "Settings.xml");
             Directory.CreateDirectory(Path.GetDirectoryName(settingsFile));
             File.WriteAllText(settingsFile, "<AppSettings />");
-            Links_Present();
+            CreateLinks();
             using (var setup = new Setup.Setup())
             {
                 AgreeAndNext(setup);
