@@ -19,7 +19,7 @@ namespace Tests
 
         static string Text(Form window, string label)
         {
-            return Window.Get<Control>(window, label).Text;
+            return Run.Field<Control>(window, label).Text;
         }
 
         [Fact]
@@ -38,8 +38,8 @@ namespace Tests
                 Assert.Equal("Not Found", Text(window, "ProgressPad0"));
                 Assert.Equal("Application Version : 2.0.3.2", Text(window, "versionlab"));
                 Assert.Equal("Press Scan to continue or Cansel to exit.", Text(window, "labelStatus"));
-                Assert.NotEmpty(Window.Get<TreeView>(window, "treeDrives").Nodes);
-                Assert.True(Window.Get<Control>(window, "infowindow").Visible);
+                Assert.NotEmpty(Run.Field<TreeView>(window, "treeDrives").Nodes);
+                Assert.True(Run.Field<Control>(window, "infowindow").Visible);
             }
         }
 
@@ -50,8 +50,8 @@ namespace Tests
             {
                 Window.Click(window, "BUTachtion_Click_1");
 
-                Assert.False(Window.Get<Control>(window, "infowindow").Visible);
-                Assert.True(Window.Get<Control>(window, "jobwindow1").Visible);
+                Assert.False(Run.Field<Control>(window, "infowindow").Visible);
+                Assert.True(Run.Field<Control>(window, "jobwindow1").Visible);
                 Assert.Equal("Scan", Text(window, "BUTachtion"));
                 Assert.True(Window.Until(() => Text(window, "ProgressPad2").EndsWith(" %"), 3000));
             }
@@ -73,7 +73,7 @@ namespace Tests
             {
                 Window.Click(window, "BUTachtion_Click_1");
                 Window.Click(window, "scanstap1_Click");
-                Window.Get<ToolStripMenuItem>(window, "buttStart").PerformClick();
+                Run.Field<ToolStripMenuItem>(window, "buttStart").PerformClick();
 
                 Assert.StartsWith("Indexed ", Text(window, "labelStatus"));
                 Assert.True(Window.Until(() => Text(window, "counterlab") == "9", 40000));
@@ -85,14 +85,14 @@ namespace Tests
                 {
                     Assert.Equal(new[] { "KeepMe" }, run.GetValueNames());
                 }
-                var found = Window.Get<ListView>(window, "viruslist").Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
+                var found = Run.Field<ListView>(window, "viruslist").Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
                 Assert.Equal(new[] { "msavc32.exe", "poolsc.exe" }, found);
                 Assert.EndsWith("Reboot Requirement!", Text(window, "Progresslab"));
                 Assert.Equal("2", Text(window, "line1"));
                 Assert.Equal("2", ((mainwindow.Settings)ObjectXMLSerializer.Load(new mainwindow.Settings(), SettingsFile)).LastDetected);
 
                 Window.Click(window, "Box7_Click_1");
-                Assert.True(Window.Get<Control>(window, "viruslist").Visible);
+                Assert.True(Run.Field<Control>(window, "viruslist").Visible);
             }
         }
 
@@ -104,7 +104,7 @@ namespace Tests
                 Window.Call(window, "laststap");
 
                 Assert.EndsWith("Nothing Found.", Text(window, "Progresslab"));
-                Assert.Equal("Nothing Found By Msn Virus Cleaner", Window.Get<NotifyIcon>(window, "MyIcon").Text);
+                Assert.Equal("Nothing Found By Msn Virus Cleaner", Run.Field<NotifyIcon>(window, "MyIcon").Text);
                 Assert.Equal("0", ((mainwindow.Settings)ObjectXMLSerializer.Load(new mainwindow.Settings(), SettingsFile)).LastDetected);
             }
         }
@@ -115,7 +115,7 @@ namespace Tests
             using (Form window = Window.Cleaner())
             {
                 Window.Click(window, "showwindow2_Click");
-                ListView list = Window.Get<ListView>(window, "lvprocesslist");
+                ListView list = Run.Field<ListView>(window, "lvprocesslist");
                 Process started = Run.Sleeper("mct-victim");
                 Func<ListViewItem> row = () => list.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[1].Text == started.Id.ToString());
 
@@ -145,7 +145,7 @@ namespace Tests
             using (Form window = Window.Cleaner())
             {
                 Window.Click(window, "showwindow3_Click");
-                ListView list = Window.Get<ListView>(window, "ViewMain");
+                ListView list = Run.Field<ListView>(window, "ViewMain");
                 Func<string, ListViewItem> row = name => list.Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == name);
 
                 Assert.Equal(new[] { "mct-entry", "\"/usr/bin/mct\" -x", "HKEY_CURRENT_USER", "Run", "Enabled", RunKey }, row("mct-entry").SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
@@ -174,11 +174,11 @@ namespace Tests
             using (Form window = Window.Cleaner())
             {
                 Window.Click(window, "showwindow4_Click");
-                int count = Window.Get<ListView>(window, "lstServices").Items.Count;
+                int count = Run.Field<ListView>(window, "lstServices").Items.Count;
                 Window.Click(window, "showwindow4_Click");
 
                 Assert.True(count > 0);
-                Assert.Equal(count, Window.Get<ListView>(window, "lstServices").Items.Count);
+                Assert.Equal(count, Run.Field<ListView>(window, "lstServices").Items.Count);
                 Assert.Equal("Services : " + count, Text(window, "Servicescount"));
             }
         }
@@ -189,11 +189,11 @@ namespace Tests
             using (Form window = Window.Cleaner())
             {
                 Window.Click(window, "showwindow5_Click");
-                TreeView drives = Window.Get<TreeView>(window, "treeDrives");
+                TreeView drives = Run.Field<TreeView>(window, "treeDrives");
                 drives.SelectedNode = drives.Nodes[0];
                 Window.Pump(50);
                 var drive = new DriveInfo(drives.Nodes[0].Name);
-                var chart = Window.Get<System.Drawing.PieChart.PieChartControl>(window, "pnlBigPie");
+                var chart = Run.Field<System.Drawing.PieChart.PieChartControl>(window, "pnlBigPie");
 
                 Assert.Equal(drive.DriveFormat, Text(window, "lblFileSystem"));
                 Assert.Equal((drive.TotalSize / 1024 / 1024).ToString("N") + " MB", Text(window, "lblTotalSize"));
@@ -211,7 +211,7 @@ namespace Tests
                 Window.Click(window, "showwindow6_Click");
                 Window.Click(window, "labCurrentUser_Click");
                 Window.Click(window, "buttonStart_Click");
-                ListView software = Window.Get<ListView>(window, "listBoxSoftware");
+                ListView software = Run.Field<ListView>(window, "listBoxSoftware");
                 Window.Pump(1000);
                 Registry.CurrentUser.CreateSubKey(@"Software\mct-monitor").SetValue("changed", DateTime.Now.Ticks.ToString());
 
@@ -219,7 +219,7 @@ namespace Tests
                 Assert.True(Window.Until(() => software.Items.Count > 1, 5000));
                 Assert.Equal("Registry detected", software.Items[1].Text);
                 // The watcher runs on after the window closes: it reports to no closed window.
-                var monitor = Window.Get<Cleaner.Date.Base.RegistryMonitor>(window, "registryMonitor");
+                var monitor = Run.Field<Cleaner.Date.Base.RegistryMonitor>(window, "registryMonitor");
                 monitor.GetType().GetField("RegChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(monitor, null);
             }
         }

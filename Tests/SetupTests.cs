@@ -37,7 +37,7 @@ namespace Tests
 
         static void AgreeAndNext(Form setup)
         {
-            Window.Get<CheckBox>(setup, "AgreeBox").Checked = true;
+            Run.Field<CheckBox>(setup, "AgreeBox").Checked = true;
             Window.Click(setup, "ButNext_Click");
         }
 
@@ -59,7 +59,7 @@ namespace Tests
             using (var setup = new Setup.Setup())
             {
                 AgreeAndNext(setup);
-                Window.Get<FolderBrowserDialog>(setup, "folderBrowserDialog1").SelectedPath = chosen;
+                Run.Field<FolderBrowserDialog>(setup, "folderBrowserDialog1").SelectedPath = chosen;
                 Window.Answer("OK");
                 Window.Click(setup, "ButBrowse_Click");
                 Window.Click(setup, "ButNext_Click");
@@ -74,8 +74,8 @@ namespace Tests
             CreateLinks();
             using (var setup = new Setup.Setup())
             {
-                Button next = Window.Get<Button>(setup, "ButNext");
-                TextBox root = Window.Get<TextBox>(setup, "textBox1");
+                Button next = Run.Field<Button>(setup, "ButNext");
+                TextBox root = Run.Field<TextBox>(setup, "textBox1");
                 Assert.False(next.Enabled);
                 AgreeAndNext(setup);
                 Window.Answer("Cancel");
@@ -86,7 +86,7 @@ namespace Tests
                 AgreeAndNext(setup);
 
                 string chosen = Run.NewFolder();
-                Window.Get<FolderBrowserDialog>(setup, "folderBrowserDialog1").SelectedPath = chosen;
+                Run.Field<FolderBrowserDialog>(setup, "folderBrowserDialog1").SelectedPath = chosen;
                 Window.Answer("OK");
                 Window.Click(setup, "ButBrowse_Click");
                 Assert.Equal(chosen + "\\Brivevex", root.Text);
@@ -108,11 +108,11 @@ namespace Tests
             File.WriteAllText(Path.Combine(root.Replace('\\', '/'), "VirusCleaner", "Update.exe"), "old");
             using (var setup = new Setup.Setup())
             {
-                Assert.Equal(root, Window.Get<TextBox>(setup, "textBox1").Text);
+                Assert.Equal(root, Run.Field<TextBox>(setup, "textBox1").Text);
                 AgreeAndNext(setup);
-                Assert.False(Window.Get<Button>(setup, "ButNext").Enabled);
-                Window.Get<RadioButton>(setup, "UpdateInstallation").Checked = true;
-                Assert.True(Window.Get<Button>(setup, "ButNext").Enabled);
+                Assert.False(Run.Field<Button>(setup, "ButNext").Enabled);
+                Run.Field<RadioButton>(setup, "UpdateInstallation").Checked = true;
+                Assert.True(Run.Field<Button>(setup, "ButNext").Enabled);
                 Window.Click(setup, "ButNext_Click");
                 AssertInstalled(root.Replace('\\', '/'));
             }
@@ -124,14 +124,14 @@ namespace Tests
             using (var setup = new Setup.Setup())
             {
                 AgreeAndNext(setup);
-                Window.Get<RadioButton>(setup, "RemoveInstallation").Checked = true;
+                Run.Field<RadioButton>(setup, "RemoveInstallation").Checked = true;
                 Window.Click(setup, "ButNext_Click");
 
                 Assert.False(Directory.Exists(root.Replace('\\', '/')));
                 Assert.Null(Registry.CurrentUser.OpenSubKey(@"Software\Brivevex"));
                 Assert.False(File.Exists(settingsFile));
                 Assert.All(Links, link => Assert.False(File.Exists(link)));
-                Assert.Equal("&Finished", Window.Get<Button>(setup, "ButNext").Text);
+                Assert.Equal("&Finished", Run.Field<Button>(setup, "ButNext").Text);
             }
         }
     }

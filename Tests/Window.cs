@@ -32,11 +32,6 @@ namespace Tests
             return window;
         }
 
-        public static T Get<T>(Form window, string field)
-        {
-            return Run.Field<T>(window, field);
-        }
-
         public static object Call(Form window, string method, params object[] args)
         {
             return window.GetType().GetMethod(method, Private).Invoke(window, args);

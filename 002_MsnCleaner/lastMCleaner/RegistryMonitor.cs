@@ -22,10 +22,7 @@ namespace Cleaner.Date.Base
             int slash = path.IndexOf('\\');
             string hiveName = slash < 0 ? path : path.Substring(0, slash);
             subKey = slash < 0 ? "" : path.Substring(slash + 1);
-            hive = hiveName == Registry.LocalMachine.Name ? Registry.LocalMachine
-                 : hiveName == Registry.Users.Name ? Registry.Users
-                 : hiveName == Registry.ClassesRoot.Name ? Registry.ClassesRoot
-                 : Registry.CurrentUser;
+            hive = hiveName == Registry.LocalMachine.Name ? Registry.LocalMachine : Registry.CurrentUser;
         }
 
         public void Start()
