@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -22,6 +24,10 @@ namespace Tests
                 Assert.Contains("Computer Name : " + System.Environment.MachineName, sections["Operating System"]);
                 Assert.Contains(sections["Computer System"], l => l.StartsWith("Total Physical Memory : ") && l.EndsWith(" KB"));
                 Assert.Contains(sections["System Processor"], l => l.StartsWith("CPU Speed : ") && l.EndsWith("Hz"));
+                // WMI gives the L2 size in KB (read here from cpu0's level-2 cache); under 1024 formatSize shows "1 KB".
+                string cache = Directory.GetDirectories("/sys/devices/system/cpu/cpu0/cache", "index*").First(d => File.ReadAllText(d + "/level").Trim() == "2");
+                long l2 = long.Parse(File.ReadAllText(cache + "/size").Trim().TrimEnd('K'));
+                Assert.Contains("L2 Cache Size : " + (l2 < 1024 ? "1" : l2.ToString("#,0", CultureInfo.InvariantCulture)) + " KB", sections["System Processor"]);
                 Assert.Equal(2, sections["System Bios"].Count);
                 Assert.Single(sections["System Time Zone"]);
                 Assert.True(sections.ContainsKey("Network Connection"));

@@ -453,6 +453,7 @@ namespace Msn_Cleaner {
 
         private void closenow(Object sender, EventArgs e) {
             this.MyIcon.Icon = null;
+            this.MyIcon.Dispose();
             Application.Exit();
         }
 #endregion

@@ -123,7 +123,7 @@ namespace Systeminfo
                     // MaxClockSpeed is in MHz. For example, 2400 becomes "2.4G Hz" and 800 becomes
                     // "800M Hz".
                     createChildNode( nodeCollection, "CPU Speed : " + formatSpeed( long.Parse( oReturn["MaxClockSpeed"].ToString() ) ) );
-                    createChildNode( nodeCollection, "L2 Cache Size : " + formatSize( long.Parse( oReturn["L2CacheSize"].ToString() ), false ) );
+                    createChildNode( nodeCollection, "L2 Cache Size : " + formatSize( long.Parse( oReturn["L2CacheSize"].ToString() ), true ) );
                 }
 
                 // bios information
