@@ -79,9 +79,10 @@ namespace System.Management
         {
             const string cpu = "/sys/devices/system/cpu/cpu0/";
             string maxKHz = Read(cpu + "cpufreq/cpuinfo_max_freq");
-            string mhz = Field("/proc/cpuinfo", "cpu MHz", ':');
-            object speed = maxKHz != null ? (object)(uint)(long.Parse(maxKHz) / 1000) : mhz != null ? (object)(uint)double.Parse(mhz, Globalization.CultureInfo.InvariantCulture) : null;
-            object l2 = null;
+            string mhz = Field("/proc/cpuinfo", "cpu MHz", ':') ?? Read(cpu + "acpi_cppc/nominal_freq");
+            // Windows' WMI gives both figures as numbers, 0 where the machine tells none.
+            uint speed = maxKHz != null ? (uint)(long.Parse(maxKHz) / 1000) : mhz != null ? (uint)double.Parse(mhz, Globalization.CultureInfo.InvariantCulture) : 0;
+            uint l2 = 0;
             foreach (string index in Directory.Exists(cpu + "cache") ? Directory.GetDirectories(cpu + "cache", "index*") : new string[0])
             {
                 string size = Read(Path.Combine(index, "size"));
