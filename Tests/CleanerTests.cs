@@ -114,18 +114,24 @@ namespace Tests
         {
             using (Form window = Window.Cleaner())
             {
+                // As on Windows under a debugger: a control touched off the UI thread throws.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                window.Disposed += (sender, e) => Control.CheckForIllegalCrossThreadCalls = false;
                 Window.Click(window, "showwindow2_Click");
                 ListView list = Run.Field<ListView>(window, "lvprocesslist");
-                Process started = Run.Sleeper("mct-victim");
-                Func<ListViewItem> row = () => list.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[1].Text == started.Id.ToString());
+                Process started = Run.Sleeper("mct-victim"), other = Run.Sleeper("mct-other");
+                Func<Process, ListViewItem> row = p => list.Items.Cast<ListViewItem>().FirstOrDefault(i => i.SubItems[1].Text == p.Id.ToString());
 
-                Assert.True(Window.Until(() => row() != null, 5000));
+                Assert.True(Window.Until(() => row(started) != null && row(other) != null, 5000));
                 Assert.StartsWith("Processes : ", Text(window, "labThreads"));
-                row().Selected = true;
-                row().Focused = true;
+                // The dialog names the focused row, so that one is killed, not another selected one.
+                row(other).Selected = true;
+                row(started).Focused = true;
                 Window.Answer("Yes");
                 Window.Click(window, "butKill_Click");
                 Assert.True(started.WaitForExit(3000));
+                Assert.False(other.HasExited);
+                other.Kill();
 
                 Window.Click(window, "but2Details_Click");
                 Assert.Equal(View.List, list.View);
@@ -211,6 +217,7 @@ namespace Tests
                 Window.Click(window, "showwindow6_Click");
                 Window.Click(window, "labCurrentUser_Click");
                 Window.Click(window, "buttonStart_Click");
+                Window.Click(window, "buttonStart_Click");
                 ListView software = Run.Field<ListView>(window, "listBoxSoftware");
                 Window.Pump(1000);
                 Registry.CurrentUser.CreateSubKey(@"Software\mct-monitor").SetValue("changed", DateTime.Now.Ticks.ToString());
@@ -218,6 +225,8 @@ namespace Tests
                 Assert.Equal(" \"HKEY_CURRENT_USER\\Software\" ", software.Items[0].Text);
                 Assert.True(Window.Until(() => software.Items.Count > 1, 5000));
                 Assert.Equal("Registry detected", software.Items[1].Text);
+                Window.Pump(1500);
+                Assert.Equal(2, software.Items.Count); // a second Start leaves one watcher, not two
                 // The watcher runs on after the window closes: it reports to no closed window.
                 var monitor = Run.Field<Cleaner.Date.Base.RegistryMonitor>(window, "registryMonitor");
                 monitor.GetType().GetField("RegChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(monitor, null);

@@ -14,6 +14,7 @@ namespace Cleaner.Date.Base
         const int Interval = 500;
         readonly RegistryKey hive;
         readonly string subKey;
+        volatile bool stopped;
 
         public event EventHandler RegChanged;
 
@@ -32,14 +33,20 @@ namespace Cleaner.Date.Base
             watcher.Start();
         }
 
+        /// <summary>Ends the watching; RegChanged is raised no more.</summary>
+        public void Stop()
+        {
+            stopped = true;
+        }
+
         void Watch()
         {
             string last = Snapshot();
-            while (true)
+            while (!stopped)
             {
                 Thread.Sleep(Interval);
                 string now = Snapshot();
-                if (now != last)
+                if (now != last && !stopped)
                 {
                     last = now;
                     EventHandler handler = RegChanged;

@@ -62,6 +62,7 @@ namespace Msn_Cleaner {
             if (File.Exists(XML_APP_SETTINGS)) {
                 Settings oneSettings = new Settings();
                 oneSettings = (Settings)ObjectXMLSerializer.Load(oneSettings, XML_APP_SETTINGS);
+                if (oneSettings != null) { LoadCustomerIntoForm(oneSettings); }
             }
         }
         #endregion
@@ -133,6 +134,7 @@ namespace Msn_Cleaner {
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
             if ((string)rk.GetValue("installationRoot") == null) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                rk.Close();
                 Application.Exit();
                 return;
             }
@@ -140,6 +142,7 @@ namespace Msn_Cleaner {
 
             if (Path.GetFullPath(Managerfile.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot.Replace('\\', Path.DirectorySeparatorChar))) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                rk.Close();
                 Application.Exit();
                 return;
             }
@@ -149,6 +152,7 @@ namespace Msn_Cleaner {
                     f2.ShowDialog();
                 }
             }
+            rk.Close();
 
 
 #if true
@@ -380,7 +384,7 @@ namespace Msn_Cleaner {
                     try {
                         if (lvprocesslist.SelectedItems.Count >= 1) {
                             try {
-                                int i = Convert.ToInt32(lvprocesslist.SelectedItems[0].SubItems[1].Text.ToString());
+                                int i = Convert.ToInt32(lvprocesslist.FocusedItem.SubItems[1].Text.ToString());
                                 Process.GetProcessById(i, mcname).Kill();
                                 showtask();
                             } catch {
@@ -469,17 +473,17 @@ namespace Msn_Cleaner {
         private void DeleteCache() {
             if (System.Environment.GetFolderPath(System.Environment.SpecialFolder.InternetCache).Length == 0) return; // a host without an Internet cache has nothing to empty
             DirectoryInfo directory = new DirectoryInfo(System.Environment.GetFolderPath(System.Environment.SpecialFolder.InternetCache));
+            line2.Text = "0";
             this.CleanUp(directory);
         }
 
         private void CleanUp(DirectoryInfo directory) {
 
-            line2.Text = "0";
             FileInfo[] files = directory.GetFiles();
             foreach (FileInfo file in files) {
                 try {
-                    viruslist1.Items.Add(file.Name);
                     file.Delete();
+                    viruslist1.Items.Add(file.Name);
                     string numm = line2.Text;
                     int value;
                     bool val = Int32.TryParse(numm, out value);
@@ -493,7 +497,7 @@ namespace Msn_Cleaner {
             DirectoryInfo[] subdirs = directory.GetDirectories();
             foreach (DirectoryInfo subdir in subdirs) {
                 CleanUp(subdir);
-                if (subdir.GetFiles().Length == 0) {
+                if (subdir.GetFiles().Length == 0 && subdir.GetDirectories().Length == 0) {
                     subdir.Delete();
                 }
             }
@@ -641,7 +645,7 @@ namespace Msn_Cleaner {
             foreach (string proc in arProc1) {
                 p = Process.GetProcessesByName(proc);
                 foreach (Process p2 in p) {
-                    p2.Kill();
+                    try { p2.Kill(); } catch { }
                 }
             }
         }
@@ -749,11 +753,11 @@ namespace Msn_Cleaner {
             if (directory1.Exists) {
                 String[] str1 = System.IO.Directory.GetFiles(@"C:\Program Files\Common Files\{28676FB5-0AE9-3081-1205-03030930003d}");
                 foreach (String fileName in str1) {
-                    System.IO.File.Delete(fileName);
+                    try { System.IO.File.Delete(fileName); } catch { }
                 }
                 String[] str2 = System.IO.Directory.GetDirectories(@"C:\Program Files\Common Files\{28676FB5-0AE9-3081-1205-03030930003d}");
                 foreach (String fileName in str2) {
-                    System.IO.Directory.Delete(fileName, true);
+                    try { System.IO.Directory.Delete(fileName, true); } catch { }
                 }
             }
 
@@ -761,11 +765,11 @@ namespace Msn_Cleaner {
             if (directory2.Exists) {
                 String[] str1 = System.IO.Directory.GetFiles(@"C:\Program Files\Common Files\{38676FB5-0AE9-3081-1205-03030930003d}");
                 foreach (String fileName in str1) {
-                    System.IO.File.Delete(fileName);
+                    try { System.IO.File.Delete(fileName); } catch { }
                 }
                 String[] str2 = System.IO.Directory.GetDirectories(@"C:\Program Files\Common Files\{38676FB5-0AE9-3081-1205-03030930003d}");
                 foreach (String fileName in str2) {
-                    System.IO.Directory.Delete(fileName, true);
+                    try { System.IO.Directory.Delete(fileName, true); } catch { }
                 }
             }
 
@@ -773,11 +777,11 @@ namespace Msn_Cleaner {
             if (directory3.Exists) {
                 String[] str1 = System.IO.Directory.GetFiles(@"C:\Program Files\IM Names");
                 foreach (String fileName in str1) {
-                    System.IO.File.Delete(fileName);
+                    try { System.IO.File.Delete(fileName); } catch { }
                 }
                 String[] str2 = System.IO.Directory.GetDirectories(@"C:\Program Files\IM Names");
                 foreach (String fileName in str2) {
-                    System.IO.Directory.Delete(fileName, true);
+                    try { System.IO.Directory.Delete(fileName, true); } catch { }
                 }
             }
         }

@@ -99,8 +99,8 @@ namespace Msn_Cleaner
 			line2.Text = viruslist1.Items.Count.ToString();
 			buttexit.Text = "Done";
 			// line1 and line2 were just filled from the two list counts, so comparing against "0"
-			// means "that list is empty".
-			if (line2.Text != "0")
+			// means "that list is empty"; Box7 opens viruslist, counted in line1.
+			if (line1.Text != "0")
 			{
 				Box7.Visible = true;
 			}
@@ -192,6 +192,7 @@ namespace Msn_Cleaner
 			tip.SetToolTip(this.labdatabase,
 			datebase_dLL_file.thisDllDate);
 			toolTip.SetToolTip(this.BUTachtion, "Press Scan to start");
+			BUTachtion.Click -= new System.EventHandler(Dropdown);
 			BUTachtion.Click += new System.EventHandler(Dropdown);
 			BUTachtion.Text = "Scan";
 			tableLayoutPanel11.Visible = true;
@@ -244,13 +245,18 @@ namespace Msn_Cleaner
 		}
 
 		/// <summary>
-		/// Timer callback started by showtask, once per second. Any failure is swallowed, and the
-		/// view waits for the next tick.
+		/// Timer callback started by showtask, once per second, reposted to the UI thread. Any
+		/// failure is swallowed, and the view waits for the next tick.
 		/// </summary>
 		private void LoadAllProcesses(Object temp)
 		{
 			try
 			{
+				if (InvokeRequired)
+				{
+					BeginInvoke(new TimerCallback(LoadAllProcesses), new object[] { temp });
+					return;
+				}
 				presentprocdetails.Clear();
 				processes = Process.GetProcesses(mcname);
 				bool needUpdate = false;
@@ -743,6 +749,7 @@ namespace Msn_Cleaner
 			tip.SetToolTip(this.labdatabase,
 			               datebase_dLL_file.thisDllDate);
 			toolTip.SetToolTip(this.BUTachtion, "Press Scan to start");
+			BUTachtion.Click -= new System.EventHandler(Dropdown);
 			BUTachtion.Click += new System.EventHandler(Dropdown);
 			tableLayoutPanel11.Visible = true;
 			showwindow7.Visible = true;
@@ -757,12 +764,14 @@ namespace Msn_Cleaner
 		private void BUTachtion_Click_2(object sender, EventArgs e)
 		{
 			//scanning first sequence progress
+			BUTachtion.Click -= new System.EventHandler(Dropdown);
 			BUTachtion.Click += new System.EventHandler(Dropdown);
 			jobwindow2.Visible = false;
 			timer1.Enabled = true;
 			scanstap1.Enabled = false;
 			scanstap2.Enabled = false;
 			scanstap3.Enabled = false;
+			BUTachtion.Click -= new System.EventHandler(BUTachtion_Click_3);
 			BUTachtion.Click += new System.EventHandler(BUTachtion_Click_3);
 			// The handlers and timers above are already set when this returns, so a repeated click
 			// while scanning only skips the indexing.

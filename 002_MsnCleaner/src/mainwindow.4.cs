@@ -153,6 +153,7 @@ namespace Msn_Cleaner
             {
                 cpuCounter = new PerformanceCounter("Processor", "% Processor Time", "_Total", machineName);
                 ramCounter = new PerformanceCounter("Memory", "Available MBytes", string.Empty, machineName);
+                ramCounter.Dispose();
                 ramCounter = new PerformanceCounter("Memory", "% Committed Bytes In Use", string.Empty, machineName);
                 pageCounter = new PerformanceCounter("Paging File", "% Usage", "_Total", machineName);
                 nicCounters = GetNICCounters();
@@ -232,11 +233,13 @@ namespace Msn_Cleaner
                 ProgressPad3.Text = string.Format("{0:##0} %", ramCounter.NextValue());
                 ProgressPad4.Text = string.Format("{0:##0} %", pageCounter.NextValue());
 
+                float nicTotal = 0;
                 for (int i = 0; i < nicCounters.Length; i++)
                 {
-                    // Bytes per second divided by 1024, e.g. 204,800 gives "200 KB/s".
-                    ProgressPad1.Text = string.Format("{0:####0 KB/s}", nicCounters[i].NextValue() / 1024);
+                    nicTotal += nicCounters[i].NextValue();
                 }
+                // All adapters' bytes per second divided by 1024, e.g. 204,800 gives "200 KB/s".
+                ProgressPad1.Text = string.Format("{0:####0 KB/s}", nicTotal / 1024);
             }
             catch { tTimer.Enabled = false; }
         }
@@ -277,7 +280,7 @@ namespace Msn_Cleaner
         private void SetColors()
         {
             ArrayList Colors = new ArrayList();
-            Colors.Add(Color.FromArgb(122, 0, 74, 240));
+            if (FreeSpace != 0 || UsedSpace == 0) { Colors.Add(Color.FromArgb(122, 0, 74, 240)); }
             Colors.Add(Color.FromArgb(122, 255, 0, 0));
 
             pnlBigPie.Colors = (Color[])Colors.ToArray(typeof(Color));
@@ -295,8 +298,8 @@ namespace Msn_Cleaner
             }
             else
             {
-                // Leaving out a value moves the other one to index 0, so it then takes the first
-                // colour, text and tooltip, which are always built in pairs.
+                // A left-out free value leaves out its colour, text and tooltip too, so the used
+                // slice keeps its own.
                 if (FreeSpace != 0)
                 {
                     Values.Add(Convert.ToDecimal(FreeSpace));
@@ -327,7 +330,7 @@ namespace Msn_Cleaner
         {
             ArrayList Texts = new ArrayList();
 
-            Texts.Add(ConvertBytesToMB(FreeSpace) + " MB");
+            if (FreeSpace != 0 || UsedSpace == 0) { Texts.Add(ConvertBytesToMB(FreeSpace) + " MB"); }
             Texts.Add(ConvertBytesToMB(UsedSpace) + " MB");
 
             pnlBigPie.Texts = (string[])Texts.ToArray(typeof(string));
@@ -337,7 +340,7 @@ namespace Msn_Cleaner
         {
             ArrayList Tips = new ArrayList();
 
-            Tips.Add((FreeSpace) + " Bytes");
+            if (FreeSpace != 0 || UsedSpace == 0) { Tips.Add((FreeSpace) + " Bytes"); }
             Tips.Add((UsedSpace) + " Bytes");
 
             pnlBigPie.ToolTips = (string[])Tips.ToArray(typeof(string));
@@ -406,6 +409,7 @@ namespace Msn_Cleaner
 
             // The brushes are rebuilt for the fixed 85x85 pie area on every selection.
             SmallRect = new Rectangle(5, 5, 85, 85);
+            if (BlueBrush != null) { BlueBrush.Dispose(); RedBrush.Dispose(); }
             BlueBrush = new LinearGradientBrush(SmallRect, Color.FromArgb(0, 57, 150), Color.FromArgb(21, 115, 255), 45);
             RedBrush = new LinearGradientBrush(SmallRect, Color.FromArgb(255, 5, 5), Color.FromArgb(255, 135, 135), 45);
             
@@ -429,7 +433,7 @@ namespace Msn_Cleaner
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 
             // Blue covers the free part from 0 degrees, red the rest; Sweep of 0 paints a full
-            // blue circle.
+            // red circle for a full disk, or blue when no size was read.
             if (Sweep != 0)
             {
                 e.Graphics.FillPie(BlueBrush, SmallRect, 0 , Sweep);
@@ -437,7 +441,7 @@ namespace Msn_Cleaner
             }
             else
             {
-                e.Graphics.FillPie(BlueBrush, SmallRect, 0 , 360);
+                e.Graphics.FillPie(UsedSpace != 0 ? RedBrush : BlueBrush, SmallRect, 0 , 360);
             }
         }
         private void tmrAngle_Tick(object sender, EventArgs e)
@@ -497,14 +501,16 @@ namespace Msn_Cleaner
             // "HKEY_CURRENT_USER\AppEvents".
             string path = string.Format("{0}\\{1}", comboBoxRegistryHives.SelectedItem, "AppEvents");
             listBoxAppEvents.Items.Add(" \"" + path + "\" ");
-            registryMonitor = new RegistryMonitor(path);
-            registryMonitor.RegChanged += new EventHandler(OnRegChanged1);
-            registryMonitor.Start();
+            if (appEventsMonitor != null) { appEventsMonitor.Stop(); }
+            appEventsMonitor = new RegistryMonitor(path);
+            appEventsMonitor.RegChanged += new EventHandler(OnRegChanged1);
+            appEventsMonitor.Start();
         }
         private void RegistryMonitor2()
         {
             string path = string.Format("{0}\\{1}", comboBoxRegistryHives.SelectedItem, "Software");
             listBoxSoftware.Items.Add(" \"" + path + "\" ");
+            if (registryMonitor != null) { registryMonitor.Stop(); }
             registryMonitor = new RegistryMonitor(path);
             registryMonitor.RegChanged += new EventHandler(OnRegChanged2);
             registryMonitor.Start();
@@ -564,6 +570,7 @@ namespace Msn_Cleaner
             // "uninstallRoot" was never written.
             RegistryKey prog = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
             string pth = (string)prog.GetValue("uninstallRoot");
+            prog.Close();
 
             try
             {

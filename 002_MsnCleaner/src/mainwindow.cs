@@ -287,7 +287,7 @@ namespace Msn_Cleaner
         private System.Diagnostics.PerformanceCounter ramCounter = new  System.Diagnostics.PerformanceCounter("Memory", "Available MBytes");
         private System.Diagnostics.PerformanceCounter pageCounter = new System.Diagnostics.PerformanceCounter("Paging File", "% Usage");
         private System.Diagnostics.PerformanceCounter[] nicCounters;
-        Cleaner.Date.Base.RegistryMonitor registryMonitor;
+        Cleaner.Date.Base.RegistryMonitor registryMonitor, appEventsMonitor;
         
 		/// <summary>
 		/// disposing is true when Dispose() is called directly and false when the finalizer runs.
