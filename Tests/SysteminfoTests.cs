@@ -24,12 +24,12 @@ namespace Tests
                 Assert.Contains("Computer Name : " + System.Environment.MachineName, sections["Operating System"]);
                 Assert.Contains(sections["Computer System"], l => l.StartsWith("Total Physical Memory : ") && l.EndsWith(" KB"));
                 Assert.Contains(sections["System Processor"], l => l.StartsWith("CPU Speed : ") && l.EndsWith("Hz"));
-                // WMI gives the L2 size in KB (read here from cpu0's level-2 cache, 0 where the machine tells none);
-                // formatSize shows 0 as "0 KB" and other sizes under 1024 as "1 KB".
+                // WMI gives the L2 size in KB (read here from cpu0's level-2 cache, 0 where the machine tells none).
                 const string caches = "/sys/devices/system/cpu/cpu0/cache";
                 string cache = Directory.Exists(caches) ? Directory.GetDirectories(caches, "index*").FirstOrDefault(d => File.ReadAllText(d + "/level").Trim() == "2") : null;
                 long l2 = cache == null ? 0 : long.Parse(File.ReadAllText(cache + "/size").Trim().TrimEnd('K'));
-                Assert.Contains("L2 Cache Size : " + (l2 == 0 ? "0" : l2 < 1024 ? "1" : l2.ToString("#,0", CultureInfo.InvariantCulture)) + " KB", sections["System Processor"]);
+                Assert.Contains("L2 Cache Size : " + l2.ToString("#,0", CultureInfo.InvariantCulture) + " KB", sections["System Processor"]);
+                Assert.Equal("256 KB", Window.Call(form, "formatSize", 256L, true)); // a 256 KB cache
                 Assert.Equal(2, sections["System Bios"].Count);
                 Assert.Single(sections["System Time Zone"]);
                 Assert.True(sections.ContainsKey("Network Connection"));

@@ -62,7 +62,7 @@ namespace Systeminfo
             objectSearcher = new ManagementObjectSearcher( scopeServer, qry );
 
             // Any exception ends the remaining sections, and nodes added up to that point stay in
-            // the tree. The status still reaches "Ready" and Loaded still becomes true.
+            // the tree. The status then tells the error instead of "Ready", and Loaded is not set.
             try
             {
                 
@@ -190,8 +190,11 @@ namespace Systeminfo
                 }
 
             }
-            catch
+            catch ( Exception ex )
             {
+                updateStatus( "Error : " + ex.Message );
+                treeSysInfo.ExpandAll();
+                return;
             }
 
             updateStatus( "Ready" );
@@ -211,7 +214,7 @@ namespace Systeminfo
             nodeCollection.Add( tNode );
         }
         /// <summary>
-        /// Any value below 1024 gives "0 KB" for zero and "1 KB" otherwise, which includes
+        /// Any byte value below 1024 gives "0 KB" for zero and "1 KB" otherwise, which includes
         /// negatives. When booleanFormatOnly is true, lSize is taken as already being in KB.
         /// </summary>
         private string formatSize( long lSize, bool booleanFormatOnly )
@@ -223,7 +226,7 @@ namespace Systeminfo
             System.Globalization.NumberFormatInfo formatInfo = new System.Globalization.NumberFormatInfo();
             long x = 0;
             
-            if ( lSize < 1024 )
+            if ( lSize < 1024 && !booleanFormatOnly )
             {
                 // if size is 0 ... no need to do anything else ... let's just return it.
                 if ( lSize == 0 )
