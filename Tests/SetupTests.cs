@@ -102,6 +102,29 @@ namespace Tests
         }
 
         [Fact]
+        public void InstallIntoAFolderThatCannotBeWrittenSaysSoAndDoesNotFinish()
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\Brivevex", false);
+            string chosen = Run.NewFolder(), root = Path.Combine(chosen, "Brivevex");
+            Directory.CreateDirectory(Path.Combine(root, "VirusCleaner"));
+            // Read-only for root too: the folder is mounted over itself read-only (this test's own mount namespace).
+            System.Diagnostics.Process.Start("mount", "-o bind,ro \"" + root + "\" \"" + root + "\"").WaitForExit();
+            using (var setup = new Setup.Setup())
+            {
+                AgreeAndNext(setup);
+                Run.Field<FolderBrowserDialog>(setup, "folderBrowserDialog1").SelectedPath = chosen;
+                Window.Answer("OK");
+                Window.Click(setup, "ButBrowse_Click");
+                Window.Answer("OK");
+                Window.Click(setup, "ButNext_Click");
+
+                Assert.Equal("Setup", Window.Answered); // the message that tells the failure
+                Assert.NotEqual("&Finished", Run.Field<Button>(setup, "ButNext").Text);
+            }
+            System.Diagnostics.Process.Start("umount", "\"" + root + "\"").WaitForExit();
+        }
+
+        [Fact]
         public void ExistingInstallIsUpdatedAndRemoved()
         {
             string root = Install();

@@ -65,6 +65,9 @@ namespace Tests
             return true;
         }
 
+        /// <summary>The title of the dialog that Answer last answered.</summary>
+        public static string Answered;
+
         /// <summary>
         /// Presses the button with this text in the next dialog that opens (a message box or a
         /// window of the program), as a user would.
@@ -80,6 +83,7 @@ namespace Tests
                     if (found != null)
                     {
                         timer.Stop();
+                        Answered = form.Text;
                         found.PerformClick();
                         return;
                     }

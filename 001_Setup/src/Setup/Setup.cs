@@ -106,7 +106,7 @@ namespace Setup
             string nameOfProcessToKill = "last MCleaner";
             foreach (Process p in Process.GetProcessesByName(nameOfProcessToKill))
             {
-                p.Kill();
+                try { p.Kill(); } catch { }
             }
 
             try
@@ -135,7 +135,7 @@ namespace Setup
             string nameOfProcessToKill = "last MCleaner";
             foreach (Process p in Process.GetProcessesByName(nameOfProcessToKill))
             {
-                p.Kill();
+                try { p.Kill(); } catch { }
             }
 
         }
@@ -189,7 +189,7 @@ namespace Setup
                     string nameOfProcessToKill = "last MCleaner";
                     foreach (Process p in Process.GetProcessesByName(nameOfProcessToKill))
                     {
-                        p.Kill();
+                        try { p.Kill(); } catch { }
                     }
 
                     RemoteKey.SetValue("installationRoot", textBox1.Text);
@@ -303,6 +303,7 @@ namespace Setup
             string urlAssociation = @"htmlfile\shell\open\command";
             RegistryKey browserPathKey = Registry.ClassesRoot.OpenSubKey(urlAssociation, false);
             string path = (string)browserPathKey.GetValue(null, null); ;
+            browserPathKey.Close();
             // This expects the command to begin with a quoted path. For "\"C:\\b\\b.exe\" -nohome"
             // it returns C:\b\b.exe. An unquoted command throws IndexOutOfRange and a missing key
             // throws NullReference; the caller swallows both.
@@ -314,11 +315,19 @@ namespace Setup
 
             RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
             RemoteKey.SetValue("installationRoot", textBox1.Text);
-            // CreateDirectory builds every missing parent, so the root exists once this returns.
-            Directory.CreateDirectory(textBox1.Text + "\\VirusCleaner\\");
-            bool exists = Directory.Exists(textBox1.Text);
-            if (!exists)
-                Directory.CreateDirectory(textBox1.Text);
+            string failures = "";
+            try
+            {
+                // CreateDirectory builds every missing parent, so the root exists once this returns.
+                Directory.CreateDirectory(textBox1.Text + "\\VirusCleaner\\");
+                bool exists = Directory.Exists(textBox1.Text);
+                if (!exists)
+                    Directory.CreateDirectory(textBox1.Text);
+            }
+            catch (Exception ex)
+            {
+                failures += ex.Message + "\r\n";
+            }
 
             ButBack.Enabled = false;
             ButNext.Enabled = false;
@@ -384,7 +393,7 @@ namespace Setup
                     try
                     {
                         // FileMode.Create overwrites an existing file. Each file has its own try,
-                        // so one failed write does not stop the rest, and failures are silent.
+                        // so one failed write does not stop the rest; failures are told at the end.
                         string path = textBox1.Text + "\\VirusCleaner\\Update.exe";
                         byte[] exec = Resources.Update;
                         using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
@@ -393,9 +402,9 @@ namespace Setup
                         }
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
 
                 }
@@ -412,9 +421,9 @@ namespace Setup
 
 						}
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
 
                     try
@@ -429,9 +438,9 @@ namespace Setup
 
 
 					}
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
 				}
 		
@@ -447,9 +456,9 @@ namespace Setup
 							fs1.Write(exec1, 0, exec1.Length);
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
-
+						failures += ex.Message + "\r\n";
 					}
 
 					try
@@ -461,9 +470,9 @@ namespace Setup
 							fs3.Write(exec3, 0, exec3.Length);
 						}
 					}
-					catch
+					catch (Exception ex)
 					{
-
+						failures += ex.Message + "\r\n";
 					}
 
                     try
@@ -477,9 +486,9 @@ namespace Setup
 
 						}
 					}
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
 
 
@@ -500,9 +509,9 @@ namespace Setup
 
 						}
 					}
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
 
 					try
@@ -518,9 +527,9 @@ namespace Setup
 						}
 
 					}
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
    
                 }
@@ -540,9 +549,9 @@ namespace Setup
                           
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
-
+                        failures += ex.Message + "\r\n";
                     }
 
                 }
@@ -556,6 +565,12 @@ namespace Setup
                 Application.DoEvents();
 
 
+            }
+            if (failures.Length > 0)
+            {
+                // The wizard stays on the progress page; Cancel ends it.
+                MessageBox.Show("Installation failed:\r\n" + failures, "Setup", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             counter = 4;
             Switch_Case_action();
@@ -588,7 +603,7 @@ namespace Setup
             string nameOfProcessToKill = "last MCleaner";
             foreach (Process p in Process.GetProcessesByName(nameOfProcessToKill))
             {
-                p.Kill();
+                try { p.Kill(); } catch { }
             }
             // A null installationRoot concatenates as empty, so the exe check looks at a relative
             // path and the delete is skipped.
