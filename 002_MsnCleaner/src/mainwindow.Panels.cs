@@ -387,7 +387,7 @@ namespace Msn_Cleaner
 
                 UsedSpace = TotalSize - FreeSpace;
                 // Free share of the disk in degrees, e.g. 100 GB free of 400 GB gives 90.
-                Sweep = 360f * FreeSpace / TotalSize;
+                Sweep = FullAngle * FreeSpace / TotalSize;
 
                 lblFileSystem.Text = diHDD.DriveFormat;
                 lblFreeSpace.Text = ConvertBytesToMB(FreeSpace) + " MB";
@@ -441,7 +441,7 @@ namespace Msn_Cleaner
             }
             else
             {
-                e.Graphics.FillPie(UsedSpace != 0 ? RedBrush : BlueBrush, SmallRect, 0 , 360);
+                e.Graphics.FillPie(UsedSpace != 0 ? RedBrush : BlueBrush, SmallRect, 0 , FullAngle);
             }
         }
         private void tmrAngle_Tick(object sender, EventArgs e)
@@ -449,14 +449,14 @@ namespace Msn_Cleaner
 
             // The angle climbs by one degree per tick; after 359 it jumps to -360, and the tick
             // that makes the jump does not move the chart.
-            if (CurrAngle < 360)
+            if (CurrAngle < FullAngle)
             {
                 pnlBigPie.InitialAngle = CurrAngle;
                 CurrAngle += 1;
             }
             else
             {
-                CurrAngle = -360;
+                CurrAngle = -FullAngle;
             }
         }
 

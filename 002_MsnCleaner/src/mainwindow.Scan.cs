@@ -71,8 +71,8 @@ namespace Msn_Cleaner {
         protected override CreateParams CreateParams {
             get {
                 CreateParams cp = base.CreateParams;
-                cp.Style = 0x020A0000;
-                cp.ClassStyle = 0x8;
+                cp.Style = WS_CLIPCHILDREN | WS_SYSMENU | WS_MINIMIZEBOX;
+                cp.ClassStyle = CS_DBLCLKS;
                 return cp;
             }
         }
