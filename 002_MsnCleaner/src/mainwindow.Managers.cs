@@ -156,9 +156,9 @@ namespace Msn_Cleaner
 		//Loading Detecting Data.
 		private void Detecting()
 		{
-			Detecting1.Text = Environment.MachineName.ToString();
+			Detecting1.Text = Environment.MachineName;
 			Detecting2.Text = Environment.OSVersion.ToString();
-			Detecting3.Text = Environment.SystemDirectory.ToString();
+			Detecting3.Text = Environment.SystemDirectory;
 			Detecting4.Text = Environment.ProcessorCount.ToString();
 			// With no settings file, only the machine details are filled and the form keeps its
 			// defaults.
@@ -176,12 +176,12 @@ namespace Msn_Cleaner
 		//Loading Settings from XML file.
 		private void LoadCustomerIntoForm(Settings MySettings)
 		{
-			line1.Text = Convert.ToString(MySettings.LastDetected);
-			line2.Text = Convert.ToString(MySettings.LastClean);
-			line3.Text = Convert.ToString(MySettings.Date);
+			line1.Text = MySettings.LastDetected;
+			line2.Text = MySettings.LastClean;
+			line3.Text = MySettings.Date;
 			// Only the exact text "TRUE" skips the info window; any other value, including null,
 			// keeps it.
-			if (Convert.ToString(MySettings.ShowInfo) == "TRUE") { skipinfowindow(); }
+			if (MySettings.ShowInfo == "TRUE") { skipinfowindow(); }
 		}
 
 		//Skipping info window if requested
@@ -331,7 +331,7 @@ namespace Msn_Cleaner
 								{
 									foreach (ListViewItem lvItem in lvprocesslist.Items)
 									{
-										if (lvItem.SubItems[1].Text.ToString().ToUpper() == ent.Key.ToString().ToUpper())
+										if (lvItem.SubItems[1].Text.ToUpper() == ent.Key.ToString().ToUpper())
 										{
 											lvprocesslist.Items.Remove(lvItem);
 										}
@@ -352,33 +352,33 @@ namespace Msn_Cleaner
 							// Rows are matched by the PID in sub-item 1.
 							foreach (ListViewItem item in lvprocesslist.Items)
 							{
-								if (item.SubItems[1].Text.ToString().ToUpper() == myEnumerator.Key.ToString().ToUpper())
+								if (item.SubItems[1].Text.ToUpper() == myEnumerator.Key.ToString().ToUpper())
 								{
 									string[] data = myEnumerator.Value.ToString().Split('#');
-									if (item.SubItems[3].Text.ToString() != data[2].ToString())
+									if (item.SubItems[3].Text != data[2])
 									{
 										changed = true;
-										item.SubItems[3].Text = data[2].ToString();
+										item.SubItems[3].Text = data[2];
 									}
-									if (item.SubItems[4].Text.ToString() != data[3].ToString())
+									if (item.SubItems[4].Text != data[3])
 									{
 										changed = true;
-										item.SubItems[4].Text = data[3].ToString();
+										item.SubItems[4].Text = data[3];
 									}
-									if (item.SubItems[5].Text.ToString() != data[4].ToString())
+									if (item.SubItems[5].Text != data[4])
 									{
 										changed = true;
-										item.SubItems[5].Text = data[4].ToString();
+										item.SubItems[5].Text = data[4];
 									}
-									if (item.SubItems[6].Text.ToString() != data[5].ToString())
+									if (item.SubItems[6].Text != data[5])
 									{
 										changed = true;
-										item.SubItems[6].Text = data[5].ToString();
+										item.SubItems[6].Text = data[5];
 									}
-									if (item.SubItems[7].Text.ToString() != data[6].ToString())
+									if (item.SubItems[7].Text != data[6])
 									{
 										changed = true;
-										item.SubItems[7].Text = data[6].ToString();
+										item.SubItems[7].Text = data[6];
 									}
 									// Black marks a row whose values changed since the last tick,
 									// and white marks an unchanged one. The loop stops at the

@@ -125,10 +125,9 @@ namespace Msn_Cleaner
         }
         private void Win_Services()
         {
-            int psnum = lstServices.Items.Count;
             // The WMI query runs only while the list is empty, so switching back to this panel
             // never adds duplicate rows.
-            if (psnum.Equals(0))
+            if (lstServices.Items.Count == 0)
             {
                 try
                 {
@@ -294,7 +293,7 @@ namespace Msn_Cleaner
             // zero one dummy slice keeps the chart drawable.
             if (FreeSpace == 0 & UsedSpace == 0)
             {
-                Values.Add(Convert.ToDecimal(1));
+                Values.Add(1m);
             }
             else
             {
@@ -320,8 +319,8 @@ namespace Msn_Cleaner
         {
             ArrayList Displacements = new ArrayList();
 
-            Displacements.Add((float)0);
-            Displacements.Add((float)0);
+            Displacements.Add(0f);
+            Displacements.Add(0f);
 
             pnlBigPie.SliceRelativeDisplacements = (float[])Displacements.ToArray(typeof(float));
         }
@@ -463,7 +462,7 @@ namespace Msn_Cleaner
         private void lnkVolumeName_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The node name is a drive root, so the shell opens that drive.
-            System.Diagnostics.Process.Start(treeDrives.SelectedNode.Name.ToString());
+            System.Diagnostics.Process.Start(treeDrives.SelectedNode.Name);
         }
         #endregion
         #region Registry

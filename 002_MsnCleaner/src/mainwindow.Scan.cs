@@ -44,9 +44,7 @@ namespace Msn_Cleaner {
             Settings oneSettings = new Settings();
             oneSettings.LastDetected = this.line1.Text;
             oneSettings.LastClean = this.line2.Text;
-            DateTime dateStamp = DateTime.Now;
-            dateStamp.ToString();
-            oneSettings.Date = dateStamp.ToString();
+            oneSettings.Date = DateTime.Now.ToString();
             oneSettings.Thisversion = datebase_dLL_file.thisAppVerion;
             oneSettings.ShowInfo = "TRUE";
             oneSettings.InstallationPath = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
@@ -54,8 +52,7 @@ namespace Msn_Cleaner {
         }
 
         private bool CustomerIsValid() {
-            bool b = this.line1.Text.Length > 0 && this.line2.Text.Length > 0;
-            return b;
+            return this.line1.Text.Length > 0 && this.line2.Text.Length > 0;
         }
 
         private void LOADXML() {
@@ -201,8 +198,6 @@ namespace Msn_Cleaner {
         }
 
         private void SingleInstanceApplication_NewInstanceMessage(Object sender, Object message) {
-            int messageCode = (int)message;
-
             this.Activate();
             this.Show();
         }
@@ -377,14 +372,14 @@ namespace Msn_Cleaner {
 
         private void butKill_Click(Object sender, EventArgs e) {
             try {
-                string SProcessname = lvprocesslist.FocusedItem.Text.ToString();
+                string SProcessname = lvprocesslist.FocusedItem.Text;
 
                 DialogResult result2 = MessageBox.Show(this, "Kill process name '" + SProcessname + "' Are u sure Want to continue?", "Kill Process", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (result2 == DialogResult.Yes) {
                     try {
                         if (lvprocesslist.SelectedItems.Count >= 1) {
                             try {
-                                int i = Convert.ToInt32(lvprocesslist.FocusedItem.SubItems[1].Text.ToString());
+                                int i = Convert.ToInt32(lvprocesslist.FocusedItem.SubItems[1].Text);
                                 Process.GetProcessById(i, mcname).Kill();
                                 showtask();
                             } catch {
@@ -484,13 +479,9 @@ namespace Msn_Cleaner {
                 try {
                     file.Delete();
                     viruslist1.Items.Add(file.Name);
-                    string numm = line2.Text;
                     int value;
-                    bool val = Int32.TryParse(numm, out value);
-                    int? result = (int?)value;
-                    int? test = result + 1;
-
-                    line2.Text = test.ToString();
+                    Int32.TryParse(line2.Text, out value);
+                    line2.Text = (value + 1).ToString();
                 } catch (Exception) {
                 }
             }
@@ -588,21 +579,18 @@ namespace Msn_Cleaner {
             } else if (counterlab.Text == "1") {
                 counterlab.Text = "2";
                 CleanFiles();
-                Progresslab.Text = "";
                 Progresslab.Text = "Search and delete files...";
                 Box2.Image = Properties.Resources._01Scan;
                 Box3.Image = Properties.Resources._02Scan;
             } else if (counterlab.Text == "2") {
                 counterlab.Text = "3";
                 Cleanfolders();
-                Progresslab.Text = "";
                 Progresslab.Text = "Search and delete folders...";
                 Box3.Image = Properties.Resources._01Scan;
                 Box4.Image = Properties.Resources._02Scan;
             } else if (counterlab.Text == "3") {
                 counterlab.Text = "4";
                 CleanDeleteValue();
-                Progresslab.Text = "";
                 Progresslab.Text = "Search and delete Value keys...";
                 Box4.Image = Properties.Resources._01Scan;
                 Box5.Image = Properties.Resources._02Scan;
@@ -611,25 +599,20 @@ namespace Msn_Cleaner {
             } else if (counterlab.Text == "4") {
                 counterlab.Text = "5";
                 EmptyEnterCache();
-                Progresslab.Text = "";
                 Progresslab.Text = "Empty Win cache...";
                 Box5.Image = Properties.Resources._01Scan;
                 Box6.Image = Properties.Resources._02Scan;
             } else if (counterlab.Text == "5") {
                 counterlab.Text = "6";
                 EmptyRecycleBin();
-                Progresslab.Text = "";
                 Progresslab.Text = "Empty recycle bin...";
                 this.timer2.Interval = 1100;
             } else if (counterlab.Text == "6") {
-                Box6.Image = null;
                 Box6.Image = Properties.Resources._01Scan;
                 counterlab.Text = "7";
-                Progresslab.Text = "";
                 Progresslab.Text = "Creating an DLL Fix...";
             } else if (counterlab.Text == "7") {
                 counterlab.Text = "8";
-                Progresslab.Text = "";
                 Progresslab.Text = "Running system files...";
             } else if (counterlab.Text == "8") {
                 counterlab.Text = "9";

@@ -50,9 +50,8 @@ namespace Systeminfo
             ObjectQuery qry;
             TreeNodeCollection nodeCollection;
 
-            string stringServer = "";
+            string stringServer = "localhost";
             ConnectionOptions oConn = new ConnectionOptions();
-            stringServer = "localhost";
             // Resolves to \\localhost\root\cimv2 with default connection options.
             ManagementScope scopeServer = new ManagementScope(@"\\" + stringServer + @"\root\cimv2", oConn);
 

@@ -302,7 +302,7 @@ namespace Setup
         {
             string urlAssociation = @"htmlfile\shell\open\command";
             RegistryKey browserPathKey = Registry.ClassesRoot.OpenSubKey(urlAssociation, false);
-            string path = (string)browserPathKey.GetValue(null, null); ;
+            string path = (string)browserPathKey.GetValue(null, null);
             browserPathKey.Close();
             // This expects the command to begin with a quoted path. For "\"C:\\b\\b.exe\" -nohome"
             // it returns C:\b\b.exe. An unquoted command throws IndexOutOfRange and a missing key
@@ -320,8 +320,7 @@ namespace Setup
             {
                 // CreateDirectory builds every missing parent, so the root exists once this returns.
                 Directory.CreateDirectory(textBox1.Text + "\\VirusCleaner\\");
-                bool exists = Directory.Exists(textBox1.Text);
-                if (!exists)
+                if (!Directory.Exists(textBox1.Text))
                     Directory.CreateDirectory(textBox1.Text);
             }
             catch (Exception ex)
