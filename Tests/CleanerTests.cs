@@ -228,7 +228,7 @@ namespace Tests
                 Window.Pump(1500);
                 Assert.Equal(2, software.Items.Count); // a second Start leaves one watcher, not two
                 // The watcher runs on after the window closes: it reports to no closed window.
-                var monitor = Run.Field<Cleaner.Date.Base.RegistryMonitor>(window, "registryMonitor");
+                var monitor = Run.Field<Cleaner.Date.Base.RegistryMonitor>(window, "softwareMonitor");
                 monitor.GetType().GetField("RegChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(monitor, null);
             }
         }

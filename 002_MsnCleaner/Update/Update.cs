@@ -23,8 +23,8 @@ namespace Update
             Label details = new Label();
             details.Dock = DockStyle.Fill;
             details.Padding = new Padding(12);
-            details.Text = "Application Version : " + installed.thisAppVerion
-                         + "\nDatabase Version : " + installed.thisDllVerion + " (" + installed.thisDllDate + ")"
+            details.Text = "Application Version : " + installed.thisAppVersion
+                         + "\nDatabase Version : " + installed.thisDllVersion + " (" + installed.thisDllDate + ")"
                          + "\nSettings server : " + ServerStatus();
             Controls.Add(details);
         }

@@ -15,7 +15,7 @@ namespace Cleaner.Date.Base
         static readonly Assembly Database = typeof(update).Assembly;
 
         /// <summary>The version of "last MCleaner.exe" in this library's folder.</summary>
-        public string thisAppVerion
+        public string thisAppVersion
         {
             get
             {
@@ -24,7 +24,7 @@ namespace Cleaner.Date.Base
             }
         }
 
-        public string thisDllVerion
+        public string thisDllVersion
         {
             get { return Database.GetName().Version.ToString(); }
         }

@@ -18,7 +18,7 @@ namespace Cleaner.Date.Base
 
         public ListView TheGlobalView;
 
-        public void GetLocalMahine(bool disabled)
+        public void GetLocalMachine(bool disabled)
         {
             foreach (string type in RunKeys) { ReadRegistry("HKEY_LOCAL_MACHINE", null, type, disabled); }
         }

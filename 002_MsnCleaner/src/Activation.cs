@@ -14,7 +14,7 @@ namespace Msn_Cleaner
             Label details = new Label();
             details.Dock = DockStyle.Fill;
             details.Padding = new Padding(12);
-            details.Text = "MSN Virus Cleaner\nVersion : " + new Cleaner.Date.Base.update().thisAppVerion + "\nEdition : lite (x86)";
+            details.Text = "MSN Virus Cleaner\nVersion : " + new Cleaner.Date.Base.update().thisAppVersion + "\nEdition : lite (x86)";
             Controls.Add(details);
         }
     }

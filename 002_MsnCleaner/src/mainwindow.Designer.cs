@@ -22,7 +22,7 @@ namespace Msn_Cleaner
 			this.DOWNSITE = new System.Windows.Forms.Panel();
 			this.statusBar = new System.Windows.Forms.Label();
 			this.versionlab = new System.Windows.Forms.Label();
-			this.labCoyright = new System.Windows.Forms.Label();
+			this.labCopyright = new System.Windows.Forms.Label();
 			this.LEFTSITE = new System.Windows.Forms.Panel();
 			this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
 			this.showwindow7 = new System.Windows.Forms.PictureBox();
@@ -268,7 +268,7 @@ namespace Msn_Cleaner
 			this.DOWNSITE.BackColor = System.Drawing.Color.FromArgb(24, 48, 96);
 			this.DOWNSITE.Controls.Add(this.statusBar);
 			this.DOWNSITE.Controls.Add(this.versionlab);
-			this.DOWNSITE.Controls.Add(this.labCoyright);
+			this.DOWNSITE.Controls.Add(this.labCopyright);
 			this.DOWNSITE.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.DOWNSITE.ForeColor = System.Drawing.Color.White;
 			this.DOWNSITE.Name = "DOWNSITE";
@@ -284,11 +284,11 @@ namespace Msn_Cleaner
 			this.versionlab.Click += new System.EventHandler(this.versionlab_Click);
 			this.versionlab.MouseEnter += new System.EventHandler(this.updatefinder);
 			this.versionlab.MouseLeave += new System.EventHandler(this.updatefinder2);
-			this.labCoyright.Dock = System.Windows.Forms.DockStyle.Left;
-			this.labCoyright.Name = "labCoyright";
-			this.labCoyright.Size = new System.Drawing.Size(200, 24);
-			this.labCoyright.Text = "© Brivevex Team";
-			this.labCoyright.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.labCopyright.Dock = System.Windows.Forms.DockStyle.Left;
+			this.labCopyright.Name = "labCopyright";
+			this.labCopyright.Size = new System.Drawing.Size(200, 24);
+			this.labCopyright.Text = "© Brivevex Team";
+			this.labCopyright.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// LEFTSITE: the picture buttons that switch the panels
 			// 

@@ -84,8 +84,8 @@ namespace Msn_Cleaner
 		// This Function Deletes Recycle Bin File Entreies
 		private void EmptyRecycleBin()
 		{
-			Recycle_bin RAS = new Recycle_bin();
-			RAS.Recycle();
+			Recycle_bin recycleBin = new Recycle_bin();
+			recycleBin.Recycle();
 		}
 
 		// This is the last step in Msn Cleaner.
@@ -187,10 +187,10 @@ namespace Msn_Cleaner
 		//Skipping info window if requested
 		private void skipinfowindow()
 		{
-			labdatabase.Text = datebase_dLL_file.thisDllVerion;
+			labdatabase.Text = databaseDll.thisDllVersion;
 			ToolTip tip = new ToolTip();
 			tip.SetToolTip(this.labdatabase,
-			datebase_dLL_file.thisDllDate);
+			databaseDll.thisDllDate);
 			toolTip.SetToolTip(this.BUTachtion, "Press Scan to start");
 			BUTachtion.Click -= new System.EventHandler(Dropdown);
 			BUTachtion.Click += new System.EventHandler(Dropdown);
@@ -535,13 +535,13 @@ namespace Msn_Cleaner
 			{
 					//zero
 				case "Registry":
-					OneFetch.GetLocalMahine(false);
+					OneFetch.GetLocalMachine(false);
 					OneFetch.GetCurrentUser(false);
 					break;
 
 					//one
 				case "Registry\\Local Machine":
-					OneFetch.GetLocalMahine(false);
+					OneFetch.GetLocalMachine(false);
 					break;
 
 					//two
@@ -594,14 +594,14 @@ namespace Msn_Cleaner
 
 					//disabledentries
 				case "All Disabled Entries":
-					OneFetch.GetLocalMahine(true);
+					OneFetch.GetLocalMachine(true);
 					OneFetch.GetCurrentUser(true);
 					OneFetch.GetStartupFolder(true);
 					break;
 
 					//enabledentries
 				case "All Enabled Entries":
-					OneFetch.GetLocalMahine(false);
+					OneFetch.GetLocalMachine(false);
 					OneFetch.GetCurrentUser(false);
 					OneFetch.GetStartupFolder(false);
 					break;
@@ -655,7 +655,7 @@ namespace Msn_Cleaner
 			ViewMain.EndUpdate();
 		}
 
-		private void ContainerMathod(string TheString)
+		private void ShowEntries(string TheString)
 		{
 			RefreshView(TheString);
 			EntriesFound.Text = "Entries : " + ViewMain.Items.Count.ToString() + " ";
@@ -737,17 +737,17 @@ namespace Msn_Cleaner
 			// true also restores the saved size and location, so they are applied again on every
 			// refresh, including after a delete.
 			ApplyFormOptions(true);
-			ContainerMathod("All Enabled Entries");
+			ShowEntries("All Enabled Entries");
 		}
 
 		//This is the info window that process the scan window.
 		private void BUTachtion_Click_1(object sender, EventArgs e)
 		{
 			//information windows load before starting the scanning process
-			labdatabase.Text = datebase_dLL_file.thisDllVerion;
+			labdatabase.Text = databaseDll.thisDllVersion;
 			ToolTip tip = new ToolTip();
 			tip.SetToolTip(this.labdatabase,
-			               datebase_dLL_file.thisDllDate);
+			               databaseDll.thisDllDate);
 			toolTip.SetToolTip(this.BUTachtion, "Press Scan to start");
 			BUTachtion.Click -= new System.EventHandler(Dropdown);
 			BUTachtion.Click += new System.EventHandler(Dropdown);

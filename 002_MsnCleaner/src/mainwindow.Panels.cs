@@ -466,22 +466,22 @@ namespace Msn_Cleaner
         }
         #endregion
         #region Registry
-        private void OnRegChanged1(object sender, EventArgs e)
+        private void OnAppEventsChanged(object sender, EventArgs e)
         {
             // Change events can arrive off the UI thread; BeginInvoke reposts the call to the UI
             // thread without blocking the caller.
             if (InvokeRequired)
             {
-                BeginInvoke(new EventHandler(OnRegChanged1), new object[] { sender, e });
+                BeginInvoke(new EventHandler(OnAppEventsChanged), new object[] { sender, e });
                 return;
             }
             listBoxAppEvents.Items.Add("Registry detected");
         }
-        private void OnRegChanged2(object sender, EventArgs e)
+        private void OnSoftwareChanged(object sender, EventArgs e)
         {
             if (InvokeRequired)
             {
-                BeginInvoke(new EventHandler(OnRegChanged2), new object[] { sender, e });
+                BeginInvoke(new EventHandler(OnSoftwareChanged), new object[] { sender, e });
                 return;
             }
             listBoxSoftware.Items.Add("Registry detected");
@@ -491,10 +491,10 @@ namespace Msn_Cleaner
             // Both lists are cleared first so the watched path is the first row of each.
             listBoxSoftware.Items.Clear();
             listBoxAppEvents.Items.Clear();
-            RegistryMonitor1();
-            RegistryMonitor2();
+            MonitorAppEvents();
+            MonitorSoftware();
         }
-        private void RegistryMonitor1()
+        private void MonitorAppEvents()
         {
             // With the hive name from Registry.CurrentUser this becomes
             // "HKEY_CURRENT_USER\AppEvents".
@@ -502,17 +502,17 @@ namespace Msn_Cleaner
             listBoxAppEvents.Items.Add(" \"" + path + "\" ");
             if (appEventsMonitor != null) { appEventsMonitor.Stop(); }
             appEventsMonitor = new RegistryMonitor(path);
-            appEventsMonitor.RegChanged += new EventHandler(OnRegChanged1);
+            appEventsMonitor.RegChanged += new EventHandler(OnAppEventsChanged);
             appEventsMonitor.Start();
         }
-        private void RegistryMonitor2()
+        private void MonitorSoftware()
         {
             string path = string.Format("{0}\\{1}", comboBoxRegistryHives.SelectedItem, "Software");
             listBoxSoftware.Items.Add(" \"" + path + "\" ");
-            if (registryMonitor != null) { registryMonitor.Stop(); }
-            registryMonitor = new RegistryMonitor(path);
-            registryMonitor.RegChanged += new EventHandler(OnRegChanged2);
-            registryMonitor.Start();
+            if (softwareMonitor != null) { softwareMonitor.Stop(); }
+            softwareMonitor = new RegistryMonitor(path);
+            softwareMonitor.RegChanged += new EventHandler(OnSoftwareChanged);
+            softwareMonitor.Start();
         }
         #endregion
 
@@ -523,7 +523,7 @@ namespace Msn_Cleaner
         /// </summary>
         private void IconContact_Click(object sender, EventArgs e)
         {
-            var aboutForm = new Contact();
+            var contactForm = new Contact();
             bool isAlreadyOpen = false;
 
             foreach (Form openForm in Application.OpenForms)
@@ -536,9 +536,9 @@ namespace Msn_Cleaner
                 }
             }
             if (!isAlreadyOpen)
-                aboutForm.Show();
+                contactForm.Show();
             else
-                aboutForm.Dispose();
+                contactForm.Dispose();
         }
 
         /// <summary>
@@ -546,7 +546,7 @@ namespace Msn_Cleaner
         /// </summary>
         private void IconActivation_Click(object sender, EventArgs e)
         {
-            var aboutForm = new Activation();
+            var activationForm = new Activation();
             bool isAlreadyOpen = false;
             foreach (Form openForm in Application.OpenForms)
             {
@@ -558,9 +558,9 @@ namespace Msn_Cleaner
                 }
             }
             if (!isAlreadyOpen)
-                aboutForm.Show();
+                activationForm.Show();
             else
-                aboutForm.Dispose();
+                activationForm.Dispose();
         }
 
         private void buttuninstall_Click(object sender, EventArgs e)
@@ -648,7 +648,7 @@ namespace Msn_Cleaner
         /// </summary>
         private void customScanToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var aboutForm = new Browser();
+            var browserForm = new Browser();
             bool isAlreadyOpen = false;
             foreach (Form openForm in Application.OpenForms)
             {
@@ -660,9 +660,9 @@ namespace Msn_Cleaner
                 }
             }
             if (!isAlreadyOpen)
-                aboutForm.Show();
+                browserForm.Show();
             else
-                aboutForm.Dispose();
+                browserForm.Dispose();
         }
     }
 

@@ -19,7 +19,7 @@ using Lucene.Net.Index;
 
 namespace Msn_Cleaner {
     public partial class mainwindow : Form {
-        private Cleaner.Date.Base.update datebase_dLL_file = new Cleaner.Date.Base.update();
+        private Cleaner.Date.Base.update databaseDll = new Cleaner.Date.Base.update();
         RegistryKey rkApp = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
         private FetchMan OneFetch = new FetchMan();
         string strexeRoot = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
@@ -33,7 +33,7 @@ namespace Msn_Cleaner {
         ClsAddOns MyAction = new ClsAddOns();
         string datalog = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
         string[] patternsLow ={ "*.exe" };
-        string[] patternsRoc ={ "*.dll", "*.exe", "*.rar", "*.zip", "*.bak", "*.txt" };
+        string[] patternsRecommend ={ "*.dll", "*.exe", "*.rar", "*.zip", "*.bak", "*.txt" };
         string[] patternsHigh ={ "*.dll", "*.exe", "*.rar", "*.zip", "*.bak", "*.dat", "*.msc", "*.nls", "*.bin", "*.ini", "*.xml", "*.sys", "*.tsk", "*.theme" };
         private String defaultBrowserPath = GetDefaultBrowserPath();
 
@@ -45,7 +45,7 @@ namespace Msn_Cleaner {
             oneSettings.LastDetected = this.line1.Text;
             oneSettings.LastClean = this.line2.Text;
             oneSettings.Date = DateTime.Now.ToString();
-            oneSettings.Thisversion = datebase_dLL_file.thisAppVerion;
+            oneSettings.Thisversion = databaseDll.thisAppVersion;
             oneSettings.ShowInfo = "TRUE";
             oneSettings.InstallationPath = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
             return oneSettings;
@@ -135,9 +135,9 @@ namespace Msn_Cleaner {
                 Application.Exit();
                 return;
             }
-            string Managerfile = (string)rk.GetValue("installationRoot") + "\\VirusCleaner";
+            string installFolder = (string)rk.GetValue("installationRoot") + "\\VirusCleaner";
 
-            if (Path.GetFullPath(Managerfile.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot.Replace('\\', Path.DirectorySeparatorChar))) {
+            if (Path.GetFullPath(installFolder.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(strexeRoot.Replace('\\', Path.DirectorySeparatorChar))) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 rk.Close();
                 Application.Exit();
@@ -167,7 +167,7 @@ namespace Msn_Cleaner {
             this.comboBoxRegistryHives.Items.Add(Microsoft.Win32.Registry.LocalMachine.Name);
             this.comboBoxRegistryHives.SelectedItem = Microsoft.Win32.Registry.CurrentUser.Name;
 
-            versionlab.Text = "Application Version : " + datebase_dLL_file.thisAppVerion;
+            versionlab.Text = "Application Version : " + databaseDll.thisAppVersion;
 
             // Clean the deskdtop search
             try {
@@ -207,8 +207,8 @@ namespace Msn_Cleaner {
         #region Search Engine
 
         private void addFolder(DirectoryInfo directory) {
-            String aheader3mode = this.line4.Text;
-            switch (aheader3mode) {
+            String scanLevel = this.line4.Text;
+            switch (scanLevel) {
                 #region low
                 case "Low":
 
@@ -248,7 +248,7 @@ namespace Msn_Cleaner {
                 case "Recommend":
 #if true
                     try {
-                        foreach (String pattern in this.patternsRoc) {
+                        foreach (String pattern in this.patternsRecommend) {
                             foreach (FileInfo file in directory.GetFiles(pattern)) {
                                 if (!file.Name.StartsWith("~")) {
                                     // Display progress
@@ -401,7 +401,7 @@ namespace Msn_Cleaner {
         }
 
         private void updatefinder2(Object sender, EventArgs e) {
-            versionlab.Text = "Application Version : " + datebase_dLL_file.thisAppVerion;
+            versionlab.Text = "Application Version : " + databaseDll.thisAppVersion;
         }
 
         private void versionlab_Click(Object sender, EventArgs e) {

@@ -142,7 +142,7 @@ namespace Msn_Cleaner
 		private System.Windows.Forms.Label noterefresh;
 		private System.Windows.Forms.TableLayoutPanel infowindow;
 		private System.Windows.Forms.Label versionlab;
-		private System.Windows.Forms.Label labCoyright;
+		private System.Windows.Forms.Label labCopyright;
 		private System.Windows.Forms.Label scanstap2;
 		private System.Windows.Forms.Label scanstap3;
 		private System.Windows.Forms.Label scanstap1;
@@ -287,7 +287,7 @@ namespace Msn_Cleaner
         private System.Diagnostics.PerformanceCounter ramCounter = new  System.Diagnostics.PerformanceCounter("Memory", "Available MBytes");
         private System.Diagnostics.PerformanceCounter pageCounter = new System.Diagnostics.PerformanceCounter("Paging File", "% Usage");
         private System.Diagnostics.PerformanceCounter[] nicCounters;
-        Cleaner.Date.Base.RegistryMonitor registryMonitor, appEventsMonitor;
+        Cleaner.Date.Base.RegistryMonitor softwareMonitor, appEventsMonitor;
         
 		/// <summary>
 		/// disposing is true when Dispose() is called directly and false when the finalizer runs.

@@ -59,7 +59,7 @@ namespace Systeminfo
             this.Icon = ( (System.Drawing.Icon)( resources.GetObject( "$this.Icon" ) ) );
             this.Name = "Systeminfo";
             this.Text = "Systeminfo";
-            this.Load += new System.EventHandler( this.Form1_Load );
+            this.Load += new System.EventHandler( this.Systeminfo_Load );
             this.ResumeLayout( false );
 
         }

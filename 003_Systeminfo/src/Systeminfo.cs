@@ -284,7 +284,7 @@ namespace Systeminfo
                 UpdateStatus( stringStatus );
         }
 
-        private void Form1_Load( object sender, EventArgs e )
+        private void Systeminfo_Load( object sender, EventArgs e )
         {
             Refresh();
         }

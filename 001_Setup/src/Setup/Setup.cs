@@ -226,7 +226,7 @@ namespace Setup
                     break;
 
                 case 7:
-                    Delete_installtion();
+                    Delete_installation();
 
                     break;
 
@@ -577,7 +577,7 @@ namespace Setup
 
 
 
-        void Delete_installtion()
+        void Delete_installation()
         {
             RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
             ButBack.Enabled = false;
