@@ -51,7 +51,7 @@ namespace Tests
             Assert.Equal(File.ReadAllBytes(Path.Combine(Run.Build, "Uninstall", "Uninstall.exe")), File.ReadAllBytes(Path.Combine(root, "Uninstall.exe")));
         }
 
-        /// <summary>A fresh install into a chosen folder, as S1 does it; returns the install root.</summary>
+        /// <summary>A fresh install into a chosen folder through the wizard; returns the install root.</summary>
         static string Install()
         {
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\Brivevex", false);
