@@ -42,20 +42,20 @@ namespace Uninstall
                 Thread.Sleep(350);
                 Console.WriteLine(space + "Analyzing Source Files(these mean take a few Seconds).");
                 Console.WriteLine(space + "Analyzing..........................Progress   6%");
-                Step1();
+                StopCleaner();
                 
                 // Pauses stretch each stage for display: about 3.05 s here plus 1.5 s inside
-                // Step2, 1.85 s plus 1.5 s inside Step3.
+                // RemoveFiles, 1.85 s plus 1.5 s inside RemoveShortcuts.
                 Thread.Sleep(3050);
                 Console.WriteLine(space + "Removing Files.....................Progress  35%");
-                Step2();
+                RemoveFiles();
                 
                 Thread.Sleep(1850);
                 Console.WriteLine(space + "Removing BackUp Files..............Progress  59%");
-                Step3();
+                RemoveShortcuts();
                 
                 Thread.Sleep(150);
-                // No step runs here; the registry key was already removed in Step2, so this stage
+                // No step runs here; the registry key was already removed in RemoveFiles, so this stage
                 // is only a message.
                 Console.WriteLine(space + "Removing Registry Entries..........Progress  80%");
                 
@@ -98,7 +98,7 @@ namespace Uninstall
                 + space + "Copyright © 2007-" + year_time + " Brivevex Team. All Rights Reserved.\n\n");
             //----------------------------------------------------------------
         }
-        private static void Step1()
+        private static void StopCleaner()
         {
             string process_name = "last MCleaner";
             // Kills every running instance matching the name without its ".exe" extension; if none
@@ -109,7 +109,7 @@ namespace Uninstall
                 p.Kill();
             }
         }
-        private static void Step2()
+        private static void RemoveFiles()
         {
             // Every removal swallows its exception, so a missing key, a locked file or denied
             // access never stops the later steps.
@@ -133,7 +133,7 @@ namespace Uninstall
             // Fixed delay only; it waits on nothing.
             Thread.Sleep(1500);
         }
-        private static void Step3()
+        private static void RemoveShortcuts()
         {
             string desk_fold = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             string for_sh = Path.Combine(desk_fold, "Virus Cleaner.lnk");
