@@ -12,7 +12,7 @@ namespace Msn_Cleaner
     /// </summary>
     public class Icons : Form
     {
-        string RemoteRegistry = @"Software\Brivevex\MSNCleaner\Appsettings";
+        string AppSettingsKeyPath = @"Software\Brivevex\MSNCleaner\Appsettings";
         CheckBox desktop = new CheckBox();
         CheckBox quickLaunch = new CheckBox();
         Button create = new Button();
@@ -60,7 +60,7 @@ namespace Msn_Cleaner
 
         private void Icons_FormClosed(object sender, FormClosedEventArgs e)
         {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(RemoteRegistry))
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath))
             {
                 rk.SetValue("iconwindow", "shown");
             }

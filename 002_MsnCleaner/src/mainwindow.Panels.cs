@@ -567,7 +567,7 @@ namespace Msn_Cleaner
         {
             // CreateSubKey opens the key or creates it empty, so GetValue returns null when
             // "uninstallRoot" was never written.
-            RegistryKey prog = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
+            RegistryKey prog = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
             string pth = (string)prog.GetValue("uninstallRoot");
             prog.Close();
 

@@ -23,7 +23,7 @@ namespace Msn_Cleaner {
         RegistryKey rkApp = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
         private FetchMan OneFetch = new FetchMan();
         string strexeRoot = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-        string RemoteRegistry = @"Software\Brivevex\MSNCleaner\Appsettings";
+        string AppSettingsKeyPath = @"Software\Brivevex\MSNCleaner\Appsettings";
         string XML_APP_SETTINGS = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Brivevex\MsnCleaner" + @"\" + "Settings.xml";
         ArrayList arrServices = new ArrayList();
         float FullAngle = 360f;
@@ -128,7 +128,7 @@ namespace Msn_Cleaner {
         }
 
         private void mainwindow_Load(Object sender, EventArgs e) {
-            RegistryKey rk = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
+            RegistryKey rk = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
             if ((string)rk.GetValue("installationRoot") == null) {
                 MessageBox.Show("Please reinstall this application, installation root does not match.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 rk.Close();

@@ -20,7 +20,7 @@ namespace Setup
         bool go;
         string strexeRoot = Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location);
 
-        string RemoteRegistry = "Software\\Brivevex\\MSNCleaner\\Appsettings";
+        string AppSettingsKeyPath = "Software\\Brivevex\\MSNCleaner\\Appsettings";
 
         bool instalready;
 
@@ -46,8 +46,8 @@ namespace Setup
         {
             // CreateSubKey creates the key if it is absent, so a first run leaves an empty key.
             // GetValue then returns null and the fresh-install path is kept.
-            RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
-            var installationRoot = (string)RemoteKey.GetValue("installationRoot");
+            RegistryKey AppSettingsKey = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
+            var installationRoot = (string)AppSettingsKey.GetValue("installationRoot");
             if (installationRoot != null)
             {
                 instalready = true;
@@ -127,7 +127,7 @@ namespace Setup
 
         private void ReinstallInstallation_CheckedChanged(object sender, EventArgs e)
         {
-            RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
+            RegistryKey AppSettingsKey = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
             counter = 2;
             ButNext.Enabled = true;
 
@@ -184,7 +184,7 @@ namespace Setup
 
                     break;
                 case 3:
-                    RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
+                    RegistryKey AppSettingsKey = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
                     // stop msncleaner
                     string nameOfProcessToKill = "last MCleaner";
                     foreach (Process p in Process.GetProcessesByName(nameOfProcessToKill))
@@ -192,15 +192,15 @@ namespace Setup
                         try { p.Kill(); } catch { }
                     }
 
-                    RemoteKey.SetValue("installationRoot", textBox1.Text);
+                    AppSettingsKey.SetValue("installationRoot", textBox1.Text);
                     // A prior install is recognised only by the exe under VirusCleaner. Without
                     // it, the recursive delete of the whole root is skipped.
-                    if (File.Exists((string)RemoteKey.GetValue("installationRoot") +
+                    if (File.Exists((string)AppSettingsKey.GetValue("installationRoot") +
                        "\\VirusCleaner\\last MCleaner.exe"))
                     {
                         try
                         {
-                            string installationRoot = (string)RemoteKey.GetValue("installationRoot");
+                            string installationRoot = (string)AppSettingsKey.GetValue("installationRoot");
                             Directory.Delete(installationRoot, true);
 
                         }
@@ -313,8 +313,8 @@ namespace Setup
         void installfile()
         {
 
-            RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
-            RemoteKey.SetValue("installationRoot", textBox1.Text);
+            RegistryKey AppSettingsKey = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
+            AppSettingsKey.SetValue("installationRoot", textBox1.Text);
             string failures = "";
             try
             {
@@ -516,7 +516,7 @@ namespace Setup
 					try
 					{
                         // save uinstallRoot path
-                        RemoteKey.SetValue("uninstallRoot", textBox1.Text);
+                        AppSettingsKey.SetValue("uninstallRoot", textBox1.Text);
                         // uninstall.write
 						string path = textBox1.Text + "\\Uninstall.exe";
 						byte[] exec = Resources.Uninstall;
@@ -579,7 +579,7 @@ namespace Setup
 
         void Delete_installation()
         {
-            RegistryKey RemoteKey = Registry.CurrentUser.CreateSubKey(RemoteRegistry);
+            RegistryKey AppSettingsKey = Registry.CurrentUser.CreateSubKey(AppSettingsKeyPath);
             ButBack.Enabled = false;
             ButNext.Enabled = false;
             // Hiding and unchecking both options makes step 10 do nothing but exit after a
@@ -606,12 +606,12 @@ namespace Setup
             }
             // A null installationRoot concatenates as empty, so the exe check looks at a relative
             // path and the delete is skipped.
-            if (File.Exists((string)RemoteKey.GetValue("installationRoot") +
+            if (File.Exists((string)AppSettingsKey.GetValue("installationRoot") +
                 "\\VirusCleaner\\last MCleaner.exe"))
             {
                 try
                 {
-                    string installationRoot = (string)RemoteKey.GetValue("installationRoot");
+                    string installationRoot = (string)AppSettingsKey.GetValue("installationRoot");
                     Directory.Delete(installationRoot, true);
 
                 }
