@@ -374,8 +374,8 @@ namespace Msn_Cleaner {
             try {
                 string SProcessname = lvprocesslist.FocusedItem.Text;
 
-                DialogResult result2 = MessageBox.Show(this, "Kill process name '" + SProcessname + "' Are u sure Want to continue?", "Kill Process", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-                if (result2 == DialogResult.Yes) {
+                DialogResult result = MessageBox.Show(this, "Kill process name '" + SProcessname + "' Are u sure Want to continue?", "Kill Process", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
+                if (result == DialogResult.Yes) {
                     try {
                         if (lvprocesslist.SelectedItems.Count >= 1) {
                             try {

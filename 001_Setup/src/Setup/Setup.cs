@@ -412,11 +412,11 @@ namespace Setup
                 {
                     try
                     {
-						string path1 = textBox1.Text + "\\VirusCleaner\\fileupdate.dll";
-						byte[] exec1 = Resources.fileupdate;
-						using (FileStream fs1 = new FileStream(path1, FileMode.Create, FileAccess.Write))
+						string path = textBox1.Text + "\\VirusCleaner\\fileupdate.dll";
+						byte[] exec = Resources.fileupdate;
+						using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 						{
-							fs1.Write(exec1, 0, exec1.Length);
+							fs.Write(exec, 0, exec.Length);
 
 						}
                     }
@@ -427,11 +427,11 @@ namespace Setup
 
                     try
                     {
-						string path2 = textBox1.Text + "\\VirusCleaner\\ExpTreeLib.dll";
-						byte[] exec2 = Resources.ExpTreeLib;
-						using (FileStream fs2 = new FileStream(path2, FileMode.Create, FileAccess.Write))
+						string path = textBox1.Text + "\\VirusCleaner\\ExpTreeLib.dll";
+						byte[] exec = Resources.ExpTreeLib;
+						using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 						{
-							fs2.Write(exec2, 0, exec2.Length);
+							fs.Write(exec, 0, exec.Length);
 
 						}
 
@@ -448,11 +448,11 @@ namespace Setup
 					// lastMcleaner.exe
 					try
 					{
-						string path1 = textBox1.Text + "\\VirusCleaner\\last MCleaner.exe";
-						byte[] exec1 = Resources.last_MCleaner;
-						using (FileStream fs1 = new FileStream(path1, FileMode.Create, FileAccess.Write))
+						string path = textBox1.Text + "\\VirusCleaner\\last MCleaner.exe";
+						byte[] exec = Resources.last_MCleaner;
+						using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 						{
-							fs1.Write(exec1, 0, exec1.Length);
+							fs.Write(exec, 0, exec.Length);
 						}
 					}
 					catch (Exception ex)
@@ -462,11 +462,11 @@ namespace Setup
 
 					try
 					{
-						string path3 = textBox1.Text + "\\VirusCleaner\\Systeminfo.exe";
-						byte[] exec3 = Resources.Systeminfo;
-						using (FileStream fs3 = new FileStream(path3, FileMode.Create, FileAccess.Write))
+						string path = textBox1.Text + "\\VirusCleaner\\Systeminfo.exe";
+						byte[] exec = Resources.Systeminfo;
+						using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 						{
-							fs3.Write(exec3, 0, exec3.Length);
+							fs.Write(exec, 0, exec.Length);
 						}
 					}
 					catch (Exception ex)
@@ -477,11 +477,11 @@ namespace Setup
                     try
                     {
 						
-						string path5 = textBox1.Text + "\\VirusCleaner\\Interop.IWshRuntimeLibrary.dll";
-						byte[] exec5 = Resources.Interop_IWshRuntimeLibrary;
-						using (FileStream fs5 = new FileStream(path5, FileMode.Create, FileAccess.Write))
+						string path = textBox1.Text + "\\VirusCleaner\\Interop.IWshRuntimeLibrary.dll";
+						byte[] exec = Resources.Interop_IWshRuntimeLibrary;
+						using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 						{
-							fs5.Write(exec5, 0, exec5.Length);
+							fs.Write(exec, 0, exec.Length);
 
 						}
 					}
@@ -500,11 +500,11 @@ namespace Setup
 					
 					try
 					{
-						string path4 = textBox1.Text + "\\VirusCleaner\\searchengine.dll";
-						byte[] exec4 = Resources.searchengine;
-						using (FileStream fs4 = new FileStream(path4, FileMode.Create, FileAccess.Write))
+						string path = textBox1.Text + "\\VirusCleaner\\searchengine.dll";
+						byte[] exec = Resources.searchengine;
+						using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
 						{
-							fs4.Write(exec4, 0, exec4.Length);
+							fs.Write(exec, 0, exec.Length);
 
 						}
 					}
